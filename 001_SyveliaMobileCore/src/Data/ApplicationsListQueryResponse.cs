@@ -1,0 +1,29 @@
+namespace Syvelia.Mobile.Core.Data
+{
+    using System;
+    using System.Collections.Generic;
+    using Newtonsoft.Json;
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.3.1.0 (Newtonsoft.Json v12.0.0.0)")]
+    public class ApplicationsListQueryResponse
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("messageId", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Guid MessageId { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("result", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<ApplicationsListResponse> Result { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("count", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int Count { get; set; }
+
+        public string ToJson() {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+
+        public static ApplicationsListQueryResponse FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ApplicationsListQueryResponse>(data);
+        }
+    }
+
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Syvelia.Mobile.Core.Data
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.3.1.0 (Newtonsoft.Json v12.0.0.0)")]
+    public class BulkUserAddCommandResponse 
+    {
+        [JsonProperty("messageId", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public System.Guid MessageId { get; set; }
+        
+        [JsonProperty("result", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public List<BulkUserResponse> Result { get; set; }
+        
+
+        
+        public string ToJson() {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static BulkUserAddCommandResponse FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<BulkUserAddCommandResponse>(data);
+        }
+
+    }
+
+}

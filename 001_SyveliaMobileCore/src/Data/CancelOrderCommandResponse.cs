@@ -1,0 +1,28 @@
+using System;
+using Newtonsoft.Json;
+
+namespace Syvelia.Mobile.Core.Data
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.3.1.0 (Newtonsoft.Json v12.0.0.0)")]
+    public class CancelOrderCommandResponse 
+    {
+        [JsonProperty("messageId", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public System.Guid MessageId { get; set; }
+        
+        [JsonProperty("success", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public bool Success { get; set; }
+        
+
+        
+        public string ToJson() {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static CancelOrderCommandResponse FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<CancelOrderCommandResponse>(data);
+        }
+
+    }
+
+}

@@ -1,0 +1,33 @@
+namespace Syvelia.Mobile.Core.Data
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations;
+    using Newtonsoft.Json;
+    using Newtonsoft.Json.Linq;
+    
+#pragma warning disable // Disable all warnings
+
+    /// <summary>CurrentMonthDepotLitersSummaryQueryResponse</summary>
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.3.1.0 (Newtonsoft.Json v12.0.0.0)")]
+    public partial class CurrentMonthDepotLitersSummaryQueryResponse
+    {
+        [Newtonsoft.Json.JsonProperty("messageId", Required = Newtonsoft.Json.Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public System.Guid MessageId { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("result", Required = Newtonsoft.Json.Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<CurrentMonthDepotLitersSummaryResponse> Result { get; set; }
+
+
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+
+        public static CurrentMonthDepotLitersSummaryQueryResponse FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<CurrentMonthDepotLitersSummaryQueryResponse>(data);
+        }
+    
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+
+using Newtonsoft.Json;
+
+
+namespace Syvelia.Mobile.Core.Data
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.3.1.0 (Newtonsoft.Json v12.0.0.0)")]
+    public class PricePeriodAddCommandResponse
+    {
+        [JsonProperty("messageId", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public System.Guid MessageId { get; set; }
+
+        [JsonProperty("transferObject", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public AddDepotRequest TransferObject { get; set; }
+
+        [JsonProperty("id", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
+        public int Id { get; set; }
+
+        public string ToJson()
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+
+        public static PricePeriodAddCommandResponse FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<PricePeriodAddCommandResponse>(data);
+        }
+    }
+}

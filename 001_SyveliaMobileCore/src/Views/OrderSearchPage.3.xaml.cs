@@ -1,0 +1,55 @@
+using Microcharts;
+using Syvelia.Mobile.Core.Mocks;
+using Syvelia.Mobile.Core.Models;
+using Syvelia.Mobile.Core.Services;
+using Syvelia.Mobile.Core.ViewModels;
+using Syvelia.Mobile.Core.Resources;
+using Syvelia.Mobile.Core.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Syvelia.Mobile.Core.Models.Request;
+using Syvelia.Mobile.Core.Models.Response;
+using Xamarin.Forms.Internals;
+using SkiaSharp;
+using Syvelia.Mobile.Core.Persistence;
+using Syvelia.Mobile.Core.Controls;
+using System.Net.Http;
+using Newtonsoft.Json;
+using Syvelia.Mobile.Core.Enums;
+using FFImageLoading.Forms;
+using Xamanimation;
+using Syvelia.Mobile.Core.Models.Offline;
+using Syvelia.Mobile.Core.Interfaces;
+using Color = Xamarin.Forms.Color;
+namespace Syvelia.Mobile.Core.Views
+{
+    public partial class OrderSearchPage :ContentPage
+    {
+        private async void InitializeDataTemplate() {
+            // The factory runs once for each row the list creates, so every row gets its own grid
+            // and label, bound to that row's item.
+            DataTemplate itemDataTemplate = new DataTemplate (() => {
+                Grid prntGrd = new Grid ();
+                Grid.SetRow (prntGrd, 0);
+                Grid.SetColumn (prntGrd, 0);
+                prntGrd.RowSpacing = 0;
+                prntGrd.ColumnSpacing = 10;
+                // Nothing is placed in this Auto column, so it measures zero wide, but the 10
+                // column spacing still pushes the label right.
+                prntGrd.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
+                // The Star column takes all remaining width, so long depot names wrap or truncate
+                // here instead of widening the row.
+                prntGrd.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Star });
+                Label statusText1 = new Label () {
+                    Style = (Style)Application.Current.Resources ["LabelBoldStyle"],
+                    VerticalOptions = LayoutOptions.Center
+                };
+                Grid.SetColumn (statusText1, 1);
+                // The binding resolves "DepotName" on each row's BindingContext.
+                statusText1.SetBinding (Label.TextProperty, "DepotName");
+                prntGrd.Children.Add (statusText1);
+                return prntGrd;
+            });
+        }
+    }
+}
