@@ -6,7 +6,6 @@ using Microsoft.AppCenter.Crashes;
 using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Views;
 using Syvelia.Mobile.Core.Services;
-using Syvelia.Mobile.Core.ErrorHandler;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;

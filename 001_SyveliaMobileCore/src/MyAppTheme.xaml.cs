@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Syvelia.Mobile.Core
 {
-    [XamlFilePath("Themes\\MyAppTheme.xaml")]
     public partial class MyAppTheme : ResourceDictionary
     {
         public MyAppTheme()

@@ -1,7 +1,6 @@
 using System;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
-using Xamanimation;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,3 +1,5 @@
+using Syvelia.Mobile.Core.Models.Request;
+
 namespace Syvelia.Mobile.Core.Data
 {
     using System = global::System;

@@ -244,4 +244,25 @@ namespace Syvelia.Mobile.Core.Models
         ACCOUNTS_DEPOT = 10,
         DRIVER_CUSTOMER = 11
     }
+
+    /// <summary>
+    /// The help video a screen asks for; its command parameter is the number.
+    /// </summary>
+    public enum HelpTypes
+    {
+        TRAILER_DOC = 1,
+        ABOUT_APP = 2,
+        ORDERDETAILS = 3,
+        NEW_ORDERS = 4,
+        PROFILE = 5
+    }
+
+    /// <summary>
+    /// Function identifiers checked against the user's system functions. The approve function is
+    /// the one SystemFunctions names DEPOT_APPROVE_ISSUED_ORDERS.
+    /// </summary>
+    public enum SecurityFunctions
+    {
+        SYVELIA_BACKOFFICE_ALLOW_APPROVE = 43
+    }
 }

@@ -35,5 +35,35 @@ namespace Syvelia.Mobile.Core.Models
                 RaisePropertyChanged(() => Email);
             }
         }
+
+        private string _password;
+        public string Password
+        {
+            get => _password;
+            set
+            {
+                if (_password == value)
+                {
+                    return;
+                }
+                _password = value;
+                RaisePropertyChanged(() => Password);
+            }
+        }
+
+        private string _confirmPassword;
+        public string ConfirmPassword
+        {
+            get => _confirmPassword;
+            set
+            {
+                if (_confirmPassword == value)
+                {
+                    return;
+                }
+                _confirmPassword = value;
+                RaisePropertyChanged(() => ConfirmPassword);
+            }
+        }
     }
 }

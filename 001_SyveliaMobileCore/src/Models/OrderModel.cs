@@ -1,6 +1,4 @@
-using LicenseHelper;
 using Syvelia.Mobile.Core.ViewModels.Base;
-using Syvelia.Mobile.Core.ViewModels.VoucherViewModel;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

@@ -15,18 +15,19 @@ namespace Syvelia.Mobile.Core.Services
         /// Each configuration is built once per service instance and reused by every call, so the
         /// expression and type scanning runs once rather than per mapping.
         /// </summary>
-        MapperConfiguration configVehicleResponseToVehicle = new MapperConfiguration(cfg => cfg.CreateMap<VehicleResponse, VehicleModel>());
-        MapperConfiguration configCustomerDepotResponseToDepotModel = new MapperConfiguration(cfg => cfg.CreateMap<ApiCustomerDepotResponse, DepotModel>());
-        MapperConfiguration configDepotResponseToDepotModel = new MapperConfiguration(cfg => cfg.CreateMap<DepotResponse, DepotModel>());
-        MapperConfiguration configMapMobileCustomerDepotResponseToCustomerDepotPriceModel = new MapperConfiguration(cfg => cfg.CreateMap<MobileCustomerDepotResponse, CustomerDepotPriceModel>());
-        MapperConfiguration configMapMobileCustomerResponseToCustomerListModel = new MapperConfiguration(cfg => cfg.CreateMap<MobileCustomerListResponse, CustomerListModel>());
+        // ShouldMapMethod = false: AutoMapper 10 fails on the generic math methods of .NET 7 and later otherwise.
+        MapperConfiguration configVehicleResponseToVehicle = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<VehicleResponse, VehicleModel>(); });
+        MapperConfiguration configCustomerDepotResponseToDepotModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<ApiCustomerDepotResponse, DepotModel>(); });
+        MapperConfiguration configDepotResponseToDepotModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<DepotResponse, DepotModel>(); });
+        MapperConfiguration configMapMobileCustomerDepotResponseToCustomerDepotPriceModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<MobileCustomerDepotResponse, CustomerDepotPriceModel>(); });
+        MapperConfiguration configMapMobileCustomerResponseToCustomerListModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<MobileCustomerListResponse, CustomerListModel>(); });
         /// <summary>
         /// OrderResponse maps to two targets: the search list item here, and the full OrderModel
         /// below.
         /// </summary>
-        MapperConfiguration configMapOrderListResponseToOrderSearchModel = new MapperConfiguration(cfg => cfg.CreateMap<OrderResponse, OrderSearchItemsModel>());
-        MapperConfiguration configMapOrderResponseToOrderModel = new MapperConfiguration(cfg => cfg.CreateMap<OrderResponse, OrderModel>());
-        MapperConfiguration configMapDocumentationResponseToDocumentModel = new MapperConfiguration(cfg => cfg.CreateMap<DocumentationResponse, DocumentModel>());
+        MapperConfiguration configMapOrderListResponseToOrderSearchModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<OrderResponse, OrderSearchItemsModel>(); });
+        MapperConfiguration configMapOrderResponseToOrderModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<OrderResponse, OrderModel>(); });
+        MapperConfiguration configMapDocumentationResponseToDocumentModel = new MapperConfiguration(cfg => { cfg.ShouldMapMethod = m => false; cfg.CreateMap<DocumentationResponse, DocumentModel>(); });
 
 
 

@@ -20,7 +20,7 @@ namespace Syvelia.Mobile.Core.Services
                 // false.
                 if (CachingService.GetDepotServicesLookupAsync.Where(t => t.ServiceId == serviceId).Count() == 0 || loadFromServer)
                 {
-                    LookupResponseQuery lookupResponseQuery = await ApiClient.GetDepotServicesLookupAsync(serviceId);
+                    DepotServiceLookupQueryResponse lookupResponseQuery = await ApiClient.GetDepotServicesLookupAsync(serviceId);
                     List<LookupResponse> lookupResponses = lookupResponseQuery?.Result?.Result;
                     // Only this service id's entries are removed before re-adding, so other ids'
                     // cached entries survive.
@@ -56,7 +56,7 @@ namespace Syvelia.Mobile.Core.Services
                 {
                     if (CachingService.ApiDepotGetDepotsForAdminGetAsync.Count == 0 || loadFromServer)
                     {
-                        DepotResponseQuery api = await ApiClient.GetDepotsForAdminAsync();
+                        DepotListQueryResponse api = await ApiClient.GetDepotsForAdminAsync();
                         // Only active depots are kept, sorted by name.
                         List<DepotResponse> depotList = api.Result.OrderBy(t => t.Name)
                                                                    .Where(t => t.Active == true)
@@ -72,7 +72,7 @@ namespace Syvelia.Mobile.Core.Services
                     if (CachingService.ApiDepotGetDepotsForCustomerGetAsync.Count == 0 || loadFromServer)
                     {
                         // Fetches depots for the logged-in customer only.
-                        ApiCustomerDepotResponseQuery api = await ApiClient.GetDepotsForCustomerAsync(ec.UserProfile.Customer.Id);
+                        CustomerDepotListCommandResponse api = await ApiClient.GetDepotsForCustomerAsync(ec.UserProfile.Customer.Id);
                         List<ApiCustomerDepotResponse> depotList = api.Result.OrderBy(t => t.Name)
                                                                    .Where(t => t.Active == true)
                                                                    .ToList();

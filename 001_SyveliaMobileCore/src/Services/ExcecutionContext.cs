@@ -1,5 +1,6 @@
 using Syvelia.Mobile.Core.Data;
 using Syvelia.Mobile.Core.Models;
+using Syvelia.Mobile.Core.Models.Request;
 using Syvelia.Mobile.Core.Services.Core;
 using System;
 using System.Collections.Generic;

@@ -9,8 +9,8 @@ namespace Syvelia.Mobile.Core.Services
         /// <summary>
         /// The flag chooses between a server call and data loaded earlier.
         /// </summary>
-        Task<List<DepotModel>> GetDepotInfo(bool loadFromServer);
+        Task<List<DepotModel>> GetDepotInfo(bool loadFromServer = true);
 
-        Task<List<DepotModel>> GetDepotServices(int serviceId, bool loadFromServer);
+        Task<List<DepotModel>> GetDepotServices(int serviceId, bool loadFromServer = true);
     }
 }

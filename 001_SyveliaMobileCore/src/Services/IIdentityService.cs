@@ -28,7 +28,7 @@ namespace Syvelia.Mobile.Core.Services
         Task<FileDownloadModel> PickFile();
         Task CreatePin(string pin, string username, string password);
         Task<System.Collections.Generic.List<PinHistoryModel>> GetPinHistory();
-        Task<AgreementModel> GetTermsAndConditions(CancellationToken token);
+        Task<AgreementModel> GetTermsAndConditions(CancellationToken token = default);
         Task<bool> AgreeTermsAndConditions(int agreementId);
         /// <summary>
         /// The Guid returned here is the kind of id that RegisterCustomerDocuments takes as

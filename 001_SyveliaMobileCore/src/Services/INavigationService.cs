@@ -11,7 +11,7 @@ namespace Syvelia.Mobile.Core.Services
 
         Task PopModalAsync();
 
-        Task PopToRootAsync(bool animate);
+        Task PopToRootAsync(bool animate = true);
 
         Task PushAsync(ViewModelBase viewModel);
 

@@ -6,7 +6,7 @@ namespace Syvelia.Mobile.Core.Services
 {
     public interface IVehicleService
     {
-        Task<List<VehicleModel>> Vehicles(bool activeOnly, bool loadFromServer);
+        Task<List<VehicleModel>> Vehicles(bool activeOnly, bool loadFromServer = false);
 
         Task AddVehicle(VehicleModel model);
 

@@ -4,11 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using FFImageLoading;
 using Syvelia.Mobile.Core.Data;
-using Syvelia.Mobile.Core.Interfaces.Services;
 using Syvelia.Mobile.Core.Models;
 using Syvelia.Mobile.Core.Models.Dto;
+using Syvelia.Mobile.Core.Models.Request;
 using Syvelia.Mobile.Core.Services.Dependency;
 using Syvelia.Mobile.Core.ViewModels;
 using Syvelia.Mobile.Core.ViewModels.Base;
@@ -271,7 +270,7 @@ namespace Syvelia.Mobile.Core.Services
                 }
                 // The image is resized to 1024 by 768 before encoding, which limits the size of
                 // the upload payload.
-                imageData = DependencyService.Get<IMediaService>().ResizeImage(imageData,1024,768);
+                imageData = Xamarin.Forms.DependencyService.Get<IMediaService>().ResizeImage(imageData,1024,768);
                 var base64 = System.Convert.ToBase64String(imageData);
                 return base64;
             }
@@ -331,7 +330,7 @@ namespace Syvelia.Mobile.Core.Services
         /// </summary>
         public async Task<CustomerApplicationModel> GetUserApplication()
         {
-            var result = (await ApiClient.GetApplicationForUserAsync()).Result;
+            var result = (await ApiClient.GetApplicationForUserAsync(null)).Result;
             var registration = new CustomerApplicationModel();
             if (result != null)
             {

@@ -152,8 +152,8 @@ namespace Syvelia.Mobile.Core.Services
                         Category = item.Category,
                         OrderedAmount = price,
 
-                        AttendantRating = item.AttendantRating ?? 0,
-                        DriverRating = item.DriverRating ?? 0,
+                        AttendantRating = (decimal)(item.AttendantRating ?? 0),
+                        DriverRating = (decimal)(item.DriverRating ?? 0),
                         LitresIssued = Convert.ToDouble(item.LitresIssued),
                         IssuedById = item?.IssuedBy?.Id,
                         IssuedBy = item?.IssuedBy?.FirstName,
@@ -323,8 +323,8 @@ namespace Syvelia.Mobile.Core.Services
                 HasVoucher = fromOrderModel.HasVoucher,
                 DepotName = fromOrderModel?.DepotName,
                 Id = fromOrderModel.Id,
-                OrderedQuantity = fromOrderModel.Litres,
-                OrderedAmountNumeric = fromOrderModel.TotalAmount,
+                OrderedQuantity = (double)fromOrderModel.Litres,
+                OrderedAmountNumeric = (double)fromOrderModel.TotalAmount,
                 OrderNumber = fromOrderModel?.OrderNumber,
                 Status = fromOrderModel?.Status,
                 TruckRegistrationNumber = fromOrderModel.TruckRegistrationNumber,
@@ -332,7 +332,7 @@ namespace Syvelia.Mobile.Core.Services
                 OrderedAmount = fromOrderModel.TotalAmount.ToString(),
                 AttendantRating = fromOrderModel.AttendantRating,
                 DriverRating = fromOrderModel.DriverRating,
-                LitresIssued = fromOrderModel.LitresIssued,
+                LitresIssued = (double)fromOrderModel.LitresIssued,
                 DriverName = fromOrderModel.DriverName,
                 DriverId = fromOrderModel.DriverId,
                 IdDisplay = fromOrderModel.Id.ToString(),
@@ -353,7 +353,7 @@ namespace Syvelia.Mobile.Core.Services
             try
             {
                 // Get the data
-                var data = await ApiClient.GetOrderByIdAsync(orderId.ToString(), (int)orderType);
+                var data = await ApiClient.GetOrderByIdAsync(orderId.ToString(), (int)orderType, null);
                 // Map the data
                 var result = PropertyMapper.MapOrderResponseToOrderModel(data.Result.Order);
 
@@ -424,7 +424,7 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                var documents = await ApiClient.DownloadOrderVoucherLinkAsync(orderId);
+                var documents = await ApiClient.DownloadOrderVoucherLinkAsync(orderId, null);
 
                 if (documents.Url != null)
                 {
@@ -525,7 +525,7 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                var data = await ApiClient.GetDocumentsByOrderIDAsync(orderId);
+                var data = await ApiClient.GetDocumentsByOrderIDAsync(orderId, null);
 
                 return PropertyMapper.MapDocumentationResponseToDocumentModel(data.Result);
             }
@@ -844,7 +844,7 @@ namespace Syvelia.Mobile.Core.Services
 
                 OrderRequest request = new OrderRequest
                 {
-                    OrderType = order.IsServiceOrder ? OrderType.Services : OrderType.Fuel,
+                    OrderType = order.IsServiceOrder ? OrderType._2 : OrderType._1,
                     DepotId = order.DepotId,
                     Litres = order.Litres,
                     Quantity = (int)order.Quanity,
@@ -862,7 +862,7 @@ namespace Syvelia.Mobile.Core.Services
                 orderRequests.Add(request);
                 var orderRequest = new AddOrderRequest
                 {
-                    UserId = App.UserProfile.Id,
+                    UserId = ec.UserProfile.Id,
                     Orders = orderRequests
                 };
                 await ApiClient.PlaceOrderAsync(orderRequest);

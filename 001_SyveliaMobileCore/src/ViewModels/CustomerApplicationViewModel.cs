@@ -299,7 +299,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     if (await FileSizeLimitMessage(toUpload)) { 
                         // The upload name is the parameter, the form id and the picked file name,
                         // for example "CK12PICK_42_doc.pdf" for form 42.
-                        base64 = toUpload.Base64; var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, AppSettings.UserProfile.Id); Ck12Upload = resp; }
+                        base64 = toUpload.Base64; var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id); Ck12Upload = resp; }
                 }
                 else if (param == "CK12CAPTURE")
                 {
@@ -309,14 +309,14 @@ namespace Syvelia.Mobile.Core.ViewModels
                     // Captured photos get a fixed ".jpg" name, for example "CK12CAPTURE_42.jpg".
                     // Because of this, a repeat capture for the same form and type reuses the same
                     // name.
-                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", AppSettings.UserProfile.Id);
+                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
                     Ck12Upload = resp;
                 }
                 else if (param == "DIRIDCAPTURE")
                 {
                     docType = DocumentTypes.IDENTIFICATION;
                     base64 = await _identityService.GalaryPickOrCapture(Application.ApplicationFormId.ToString(), MediaMode.CAMERA_UPLOAD);
-                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", AppSettings.UserProfile.Id);
+                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
                     DirIdUpload = resp;
                 }
                 else if (param == "DIRIDPICK")
@@ -326,7 +326,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     if (await FileSizeLimitMessage(toUpload))
                     { 
                         base64 = toUpload.Base64;
-                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, AppSettings.UserProfile.Id);
+                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id);
                         DirIdUpload = resp;
                     }
                 }
@@ -334,7 +334,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 {
                     docType = DocumentTypes.PROOF_OF_ADDRESS;
                     base64 = await _identityService.GalaryPickOrCapture(Application.ApplicationFormId.ToString(), MediaMode.CAMERA_UPLOAD);
-                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", AppSettings.UserProfile.Id);
+                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
                     FicaUpload = resp;
                 }
                 else if (param == "FICAPICK")
@@ -345,7 +345,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     if (await FileSizeLimitMessage(toUpload))
                     { 
                         base64 = toUpload.Base64;
-                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, AppSettings.UserProfile.Id);
+                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id);
                         FicaUpload = resp;
                     }
                 }
@@ -1566,8 +1566,8 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                 // The terms PDF is resolved to a platform-specific path and shown in the PDF view
                 // flagged as part of the customer application.
-                var fileService = DependencyService.Get<IFileService>();
-                var pathAndFile = fileService.GetPlatformSpecificDocumentPath(AppSettings.TermsAndConditionsFileName);
+                var fileService = Xamarin.Forms.DependencyService.Get<IFileService>();
+                var pathAndFile = fileService.GetPlatformSpecificDocumentPath(ec.TermsAndConditionsFileName);
 
                 var viewModel = new ViewPdfModel
                 {

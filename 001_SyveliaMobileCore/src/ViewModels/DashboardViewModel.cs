@@ -7,7 +7,6 @@ using Syvelia.Mobile.Core.ViewModels.Base;
 using System;
 using System.Collections.Generic;
 using Microsoft.AppCenter.Analytics;
-using Syvelia.Mobile.Core.Pages.OrderSearch;
 using System.Windows.Input;
 using Syvelia.Mobile.Core.Helpers;
 using Syvelia.Mobile.Core.Views;

@@ -194,7 +194,7 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                 TrackEventButtonClick("TERMS_CONDITIONS");
 
-                var filePath = DependencyService.Get<IFileService>().GetPlatformSpecificDocumentPath(ec.TermsAndConditionsFileName);
+                var filePath = Xamarin.Forms.DependencyService.Get<IFileService>().GetPlatformSpecificDocumentPath(ec.TermsAndConditionsFileName);
 
                 ViewPdfModel viewPdfModel = new ViewPdfModel
                 {

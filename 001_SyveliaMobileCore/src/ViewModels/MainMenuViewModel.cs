@@ -9,7 +9,6 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using System.Threading.Tasks;
-using Syvelia.Mobile.Core.Extensions;
 using Xamarin.Forms.OpenWhatsApp;
 
 namespace Syvelia.Mobile.Core.ViewModels
@@ -85,7 +84,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                             break;
                         case NavigationPages.SYSTEM_MANUAL:
 
-                            var filePath = DependencyService.Get<IFileService>().GetPlatformSpecificDocumentPath(ec.TrainingManualFileName);
+                            var filePath = Xamarin.Forms.DependencyService.Get<IFileService>().GetPlatformSpecificDocumentPath(ec.TrainingManualFileName);
 
                             ViewPdfModel viewPdfModel = new ViewPdfModel
                             {

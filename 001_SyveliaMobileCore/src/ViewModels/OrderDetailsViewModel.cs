@@ -14,7 +14,6 @@ using Syvelia.Mobile.Core.Resx;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Syvelia.Mobile.Core.ViewModels.Base;
-using Syvelia.Mobile.Core.Controls;
 using System.Threading.Tasks;
 using System.Linq;
 
@@ -1240,7 +1239,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             TrackEventButtonClick("CANCELORDER_TERMS_CONDITIONS");
             // Opens a terms document stored on the device, resolved per platform through
             // DependencyService, so no download is needed.
-            string pathToPDFDocument = DependencyService.Get<IFileService>().GetPlatformSpecificDocumentPath(ec.TermsAndConditionsCancelOrderFileName);
+            string pathToPDFDocument = Xamarin.Forms.DependencyService.Get<IFileService>().GetPlatformSpecificDocumentPath(ec.TermsAndConditionsCancelOrderFileName);
 
             var mod = new ViewPdfModel()
             {

@@ -280,7 +280,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 screenWidth = (int)Application.Current.MainPage.Width;
                 screenWidth = (int)(screenWidth - screenWidth * 0.02);
 
-                if (_viewType == PdfViewType.VIEW_FUELORDER)
+                if (_viewType == PdfViewType.VIEW_INVOICE)
                 {
                     PdfViewerHeight = screenHeight;
                 }
@@ -440,13 +440,13 @@ namespace Syvelia.Mobile.Core.ViewModels
                 string filePath = pdfView.FilePath;
                 IsCustomerApplication = pdfView.CustomerApplication;
 
-                if (ViewType == PdfViewType.VIEW_FUELORDER || ViewType == PdfViewType.VIEW_TRAINING_MANUAL)
+                if (ViewType == PdfViewType.VIEW_INVOICE || ViewType == PdfViewType.VIEW_TRAINING_MANUAL)
                 {
                     IsPdfViewerVisible = true;
                     Title = ec.StaticData.PdfViewTypes[pdfView.PdfViewType];
                     // The whole file is read into memory and handed to the PDF viewer as a
                     // MemoryStream.
-                    var byteArray = DependencyService.Get<IFileService>().GetFileBuffer(filePath);
+                    var byteArray = Xamarin.Forms.DependencyService.Get<IFileService>().GetFileBuffer(filePath);
                     DocumentStream = new MemoryStream(byteArray);
                 }
                 else if (ViewType == PdfViewType.VIEW_TERMS_CONDITIONS || ViewType == PdfViewType.VIEW_CANCELLATION_TERMS_CONDITIONS)
@@ -545,7 +545,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         {
                             IsPdfViewerVisible = true;
                             
-                            var byteArray = DependencyService.Get<IFileService>().GetFileBuffer(filePath);
+                            var byteArray = Xamarin.Forms.DependencyService.Get<IFileService>().GetFileBuffer(filePath);
                             DocumentStream = new MemoryStream(byteArray);
                         }
                         else

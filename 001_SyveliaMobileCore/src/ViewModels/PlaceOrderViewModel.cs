@@ -13,7 +13,6 @@ using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Validators;
 using FluentValidation;
 using FluentValidation.Results;
-using Syvelia.Mobile.Core.Models.Base;
 using Xamarin.Forms;
 
 namespace Syvelia.Mobile.Core.ViewModels
@@ -771,7 +770,7 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                 if (DriverAttendant.Drivers.Count() == 0)
                 {
-                    DriverAttendant = await _orderService.GetIssueDriversAttendants(lorryDriverId: 0);
+                    DriverAttendant = await _orderService.GetIssueDriversAttendants(orderId: 0);
                 }
 
                 // A replacement locks every input, so the order is shown exactly as it was issued.

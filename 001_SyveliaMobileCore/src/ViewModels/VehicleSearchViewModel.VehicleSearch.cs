@@ -57,10 +57,10 @@ namespace Syvelia.Mobile.Core.ViewModels
 			if (!string.IsNullOrEmpty(SearchText))
 			{
 				var allFilteredVehicles = AllVehicles.Where(t =>
-						t.VRN.Contains(SearchText, StringComparison.OrdinalIgnoreCase) ||
-						t.TrailerFleetVRN.Contains(SearchText, StringComparison.OrdinalIgnoreCase) ||
-						t.FleetNumber.Contains(SearchText, StringComparison.OrdinalIgnoreCase) ||
-						t.Description.Contains(SearchText, StringComparison.OrdinalIgnoreCase) ||
+						t.VRN.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
+						t.TrailerFleetVRN.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
+						t.FleetNumber.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
+						t.Description.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
 						t.Id.ToString().Contains(SearchText)
 					)?.ToList();
 				if (allFilteredVehicles != null)

@@ -1,9 +1,5 @@
 using System;
-using Syvelia.Mobile.Core.Extensions;
-using Syvelia.Mobile.Core.ModalViews;
-using Syvelia.Mobile.Core.Services.RestServices;
 using Syvelia.Mobile.Core.ViewModels;
-using Syncfusion.XForms.Buttons;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -16,6 +12,7 @@ namespace Syvelia.Mobile.Core.Views
         public ArchiveOrderSearchPage()
         {
             this.InitializeComponent();
+            ordersList.ItemTemplate = new DataTemplate(LoadDataTemplate);
         }
         protected override void OnAppearing()
         {

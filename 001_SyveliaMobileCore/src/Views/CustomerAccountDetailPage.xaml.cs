@@ -3,7 +3,6 @@ using dotMorten.Xamarin.Forms;
 using Xamarin.Essentials;
 using Syvelia.Mobile.Core.Models;
 using Syvelia.Mobile.Core.ViewModels;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;
 using Syncfusion.SfAutoComplete.XForms;
 using System.Linq;

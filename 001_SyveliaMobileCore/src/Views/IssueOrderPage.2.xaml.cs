@@ -4,13 +4,8 @@ using Xamarin.Forms.Xaml;
 
 namespace Syvelia.Mobile.Core.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class IssueOrderPage : ContentPage
     {
-        public IssueOrderPage()
-        {
-            InitializeComponent(); 
-        }
         private void OnMinimumDateChanging(object sender, DateChangedEventArgs e)
         {
             // DateTime.Now keeps the time of day, so the bound moves forward on each call.

@@ -1,4 +1,3 @@
-using Syvelia.Mobile.Core.Resources.Strings;
 using Syvelia.Mobile.Core.ViewModels;
 using System;
 using Xamarin.Essentials;

@@ -1,25 +1,13 @@
-using Microcharts;
-using Syvelia.Mobile.Core.Mocks;
 using Syvelia.Mobile.Core.Models;
 using Syvelia.Mobile.Core.Services;
 using Syvelia.Mobile.Core.ViewModels;
-using Syvelia.Mobile.Core.Resources;
 using Syvelia.Mobile.Core.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Syvelia.Mobile.Core.Models.Request;
-using Syvelia.Mobile.Core.Models.Response;
 using Xamarin.Forms.Internals;
-using SkiaSharp;
-using Syvelia.Mobile.Core.Persistence;
-using Syvelia.Mobile.Core.Controls;
 using System.Net.Http;
 using Newtonsoft.Json;
-using Syvelia.Mobile.Core.Enums;
-using FFImageLoading.Forms;
-using Xamanimation;
-using Syvelia.Mobile.Core.Models.Offline;
-using Syvelia.Mobile.Core.Interfaces;
 using Color = Xamarin.Forms.Color;
 namespace Syvelia.Mobile.Core.Views
 {

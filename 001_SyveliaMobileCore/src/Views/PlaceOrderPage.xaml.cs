@@ -1,13 +1,10 @@
-using Syvelia.Mobile.Core.Managers;
 using Syvelia.Mobile.Core.Models;
-using Syvelia.Mobile.Core.Resources;
 using Syvelia.Mobile.Core.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Syvelia.Mobile.Core.Helpers;
-using Syvelia.Mobile.Core.Views.Sales;
 using System;
 
 namespace Syvelia.Mobile.Core.Views

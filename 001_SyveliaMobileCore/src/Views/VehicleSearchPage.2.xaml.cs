@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FFImageLoading.Transformations;
 using Syvelia.Mobile.Core.Models;
 using UXDivers.Grial;
 using Xamarin.Forms;
@@ -13,14 +12,8 @@ using Syvelia.Mobile.Core.ViewModels;
 
 namespace Syvelia.Mobile.Core.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class VehicleSearchPage : ContentPage
     {
-        public VehicleSearchPage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Order matters: each style must be added to Resources before a later FindStaticResource
         /// looks it up, or the lookup throws KeyNotFoundException.
@@ -99,7 +92,7 @@ namespace Syvelia.Mobile.Core.Views
             idColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderTextAlignmentProperty, Value = TextAlignment.Start });
             idColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderPaddingProperty, Value = new Thickness(14) });
             idColumn.Setters.Add(new Setter { Property = DataGridColumn.ColumnWidthProperty, Value = new GridLength(60) });
-            idColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = new DataTemplate(CreateIdCell) });
+            idColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = IdTemplate });
             Resources.Add("IdColumn", idColumn);
 
             var vrnColumn = new Style(typeof(DataGridColumn))
@@ -111,7 +104,7 @@ namespace Syvelia.Mobile.Core.Views
             vrnColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderTextAlignmentProperty, Value = TextAlignment.Start });
             vrnColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderPaddingProperty, Value = new Thickness(14) });
             vrnColumn.Setters.Add(new Setter { Property = DataGridColumn.ColumnWidthProperty, Value = new GridLength(100) });
-            vrnColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = new DataTemplate(CreateVrnCell) });
+            vrnColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = VrnTemplate });
             Resources.Add("VRNColumn", vrnColumn);
 
             var fleetNoColumn = new Style(typeof(DataGridColumn))
@@ -123,7 +116,7 @@ namespace Syvelia.Mobile.Core.Views
             fleetNoColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderTextAlignmentProperty, Value = TextAlignment.Start });
             fleetNoColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderPaddingProperty, Value = new Thickness(14) });
             fleetNoColumn.Setters.Add(new Setter { Property = DataGridColumn.ColumnWidthProperty, Value = new GridLength(100) });
-            fleetNoColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = new DataTemplate(CreateFleetNoCell) });
+            fleetNoColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = FleetNumberTemplate });
             Resources.Add("FleetNoColumn", fleetNoColumn);
 
             var statusColumn = new Style(typeof(DataGridColumn))
@@ -134,7 +127,7 @@ namespace Syvelia.Mobile.Core.Views
             statusColumn.Setters.Add(new Setter { Property = DataGridColumn.HeaderTextProperty, Value = "Status" });
             statusColumn.Setters.Add(new Setter { Property = DataGridColumn.ColumnWidthProperty, Value = new GridLength(52) });
             statusColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTextAlignmentProperty, Value = TextAlignment.Start });
-            statusColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = new DataTemplate(CreateStatusCell) });
+            statusColumn.Setters.Add(new Setter { Property = DataGridColumn.CellTemplateProperty, Value = StatusIconTemplate });
             Resources.Add("StatusColumn", statusColumn);
 
             var rootGrid = new Grid

@@ -1,17 +1,9 @@
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace Syvelia.Mobile.Core.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
-	[XamlFilePath("Views\\VehicleSearchPage.xaml")]
 	public partial class VehicleSearchPage : ContentPage
 	{
-		public VehicleSearchPage ()
-		{
-			InitializeComponent ();
-		}
-
 		/// <summary>
 		/// Each read builds a new template whose factory makes a fresh cell per item, bound by path
 		/// to that item.

@@ -8,7 +8,6 @@ using Syvelia.Mobile.Core.Views;
 using Xamarin.Forms;
 using TinyIoC;
 using Microsoft.AppCenter.Analytics;
-using Xamanimation;
 using Syvelia.Mobile.Core.Models;
 
 namespace Syvelia.Mobile.Core.ViewModels.Base

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
+
+namespace Syvelia.Mobile.Core.Helpers
+{
+    /// <summary>
+    /// An ObservableCollection that adds many items at once and tells its bindings once,
+    /// instead of once per item.
+    /// </summary>
+    public class ObservableRangeCollection<T> : ObservableCollection<T>
+    {
+        /// <summary>
+        /// Adds the items to the end of the collection. With Add, one Add notification carries
+        /// the added items; with Reset, one Reset notification tells the bindings to reread the
+        /// whole list.
+        /// </summary>
+        public void AddRange(IEnumerable<T> collection, NotifyCollectionChangedAction notificationMode = NotifyCollectionChangedAction.Add)
+        {
+            CheckReentrancy();
+
+            var startIndex = Count;
+            var changedItems = collection.ToList();
+            foreach (var item in changedItems)
+            {
+                Items.Add(item);
+            }
+
+            if (changedItems.Count == 0)
+            {
+                return;
+            }
+
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
+            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
+
+            if (notificationMode == NotifyCollectionChangedAction.Reset)
+            {
+                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+            }
+            else
+            {
+                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, changedItems, startIndex));
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Microsoft.AppCenter.Analytics, which no registry here serves.
+// Events are recorded in Microsoft.AppCenter.AppCenterRecord instead of being sent.
+using System.Collections.Generic;
+
+namespace Microsoft.AppCenter.Analytics
+{
+    public class Analytics
+    {
+        public static void TrackEvent(string name, IDictionary<string, string> properties = null)
+        {
+            AppCenterRecord.Add(new AppCenterEntry("Event", name, properties, null));
+        }
+    }
+}

@@ -1,0 +1,83 @@
+// Stand-in for Plugin.Media (CrossMedia), which no registry here serves.
+// The camera and the gallery are devices: their image comes from the host (MediaImplementation's
+// CameraImage and GalleryImage), a blank placeholder PNG by default.
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Plugin.Media.Abstractions;
+
+namespace Plugin.Media
+{
+    public static class CrossMedia
+    {
+        private static IMedia _current;
+
+        /// <summary>The media service; a MediaImplementation unless the host sets another.</summary>
+        public static IMedia Current
+        {
+            get => _current ?? (_current = new MediaImplementation());
+            set => _current = value;
+        }
+    }
+
+    public class MediaImplementation : IMedia
+    {
+        /// <summary>Folder under which taken photos are saved (the temp folder's PluginMedia unless set).</summary>
+        public string RootFolder { get; set; } = Path.Combine(Path.GetTempPath(), "PluginMedia");
+
+        /// <summary>Bytes of the photo the camera takes; null from it means the user cancelled.</summary>
+        public Func<byte[]> CameraImage { get; set; } = PlaceholderImage.Png;
+
+        /// <summary>Path of the photo picked from the gallery; null from it means the user cancelled.
+        /// Unset, a placeholder PNG is written under RootFolder and picked.</summary>
+        public Func<string> GalleryImage { get; set; }
+
+        public bool IsCameraAvailable { get; set; } = true;
+
+        public bool IsTakePhotoSupported { get; set; } = true;
+
+        public bool IsPickPhotoSupported { get; set; } = true;
+
+        public Task<bool> Initialize()
+        {
+            return Task.FromResult(true);
+        }
+
+        public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
+        {
+            var image = CameraImage?.Invoke();
+            if (image == null)
+                return Task.FromResult<MediaFile>(null);
+
+            var folder = Path.Combine(RootFolder, options?.Directory ?? string.Empty);
+            var name = string.IsNullOrEmpty(options?.Name) ? "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg" : options.Name;
+            Directory.CreateDirectory(folder);
+            var path = Path.Combine(folder, name);
+            File.WriteAllBytes(path, image);
+            return Task.FromResult(Open(path));
+        }
+
+        public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null)
+        {
+            string path;
+            if (GalleryImage != null)
+            {
+                path = GalleryImage();
+                if (path == null)
+                    return Task.FromResult<MediaFile>(null);
+            }
+            else
+            {
+                Directory.CreateDirectory(RootFolder);
+                path = Path.Combine(RootFolder, "gallery_placeholder.png");
+                File.WriteAllBytes(path, PlaceholderImage.Png());
+            }
+            return Task.FromResult(Open(path));
+        }
+
+        private static MediaFile Open(string path)
+        {
+            return new MediaFile(path, () => File.OpenRead(path));
+        }
+    }
+}
