@@ -246,6 +246,9 @@ namespace Syvelia.Mobile.Host
                 while (PopupNavigation.Instance.PopupStack.Count > 0)
                     PopupNavigation.Instance.PopAsync(false);
                 _tracker?.Dispose();
+                // On a phone the app's process ends here and its message subscriptions with it: drop them, so
+                // that an app started later in the same process (the tests) is not answered by this one.
+                typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             });
             _loop.Dispose();
             _output.WriteLine("host: stopped");

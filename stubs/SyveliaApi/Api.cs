@@ -135,8 +135,13 @@ namespace SyveliaApi
         static UserResponse Who(User u) => new UserResponse { Id = u.Id, FirstName = u.FirstName };
         static string Name(User u) => u == null ? null : u.FirstName + " " + u.LastName;
 
-        /// <summary>Mail and SMS are an outside service: what would be sent is printed.</summary>
-        static void Send(string how, string to, string subject, string text) => Console.WriteLine($"[{how} to {to}] {subject}: {text}");
+        /// <summary>Mail and SMS are an outside service: what would be sent is printed and kept in State.Sent.</summary>
+        void Send(string how, string to, string subject, string text)
+        {
+            var line = $"[{how} to {to}] {subject}: {text}";
+            s.Sent.Add(line);
+            Console.WriteLine(line);
+        }
 
         bool Accepted(User u) => u.Accepted.Contains(s.Agreement.AgreementId);
 
@@ -252,6 +257,11 @@ namespace SyveliaApi
                 FirstName = r.FirstName, LastName = r.LastName, Cell = r.CellphoneNumber, Type = "customer", Category = 4,
             };
             s.Users.Add(user);
+            // A registered user's credit application starts as an open draft.
+            var draft = new ApplicationForUserResponse { Id = Guid.NewGuid(), StatusId = 6, Status = "Draft", CreatedDate = DateTime.Now };
+            draft.ApplicationFormId = draft.Id;
+            s.Applications.Add(draft);
+            s.ApplicationOwners[user.Id] = draft.Id;
             SendOtp(user);
             return new NewCustomerUserRegistrationCommandResponse { Result = new NewCustomerUserRegistrationResponse() };
         }
@@ -300,7 +310,7 @@ namespace SyveliaApi
             a.ApplicationFormId = a.Id;
             a.CreatedDate = old?.CreatedDate ?? DateTime.Now;
             a.UpdatedDate = DateTime.Now;
-            a.StatusId = r.Submit ? 2 : 1;
+            a.StatusId = r.Submit ? 2 : 6; // 6: still open, the status the app lets its user edit and submit
             a.Status = r.Submit ? "Submitted" : "Draft";
             s.Applications.Remove(old);
             s.Applications.Add(a);
@@ -678,9 +688,9 @@ namespace SyveliaApi
         /// <summary>Places the same order again for one marked RequestReplacementOrder, which is then closed.</summary>
         object ReplaceOrder(Call c)
         {
-            c.Body<ReplaceOrderRequest>();
+            var r = c.Body<ReplaceOrderRequest>();
             OrderingCustomer(c.User);
-            var old = OrderFor(c.User, (int?)Newtonsoft.Json.Linq.JObject.Parse(c.BodyText)["orderId"]);
+            var old = OrderFor(c.User, r.OrderId);
             if (old.StatusId != 10)
                 throw new Fail(400, "Only an order marked for replacement can be replaced.");
             var o = s.NewOrder(c.User, OrderingDepot(old.DepotId), s.Vehicle(old.VehicleId), s.Services.FirstOrDefault(x => x.Id == old.ServiceId),
@@ -717,7 +727,7 @@ namespace SyveliaApi
             if (string.IsNullOrWhiteSpace(vrn))
                 throw new Fail(400, "A VRN is required.");
             if (s.Vehicles.Any(v => v.Id != vehicleId && v.CustomerId == customerId && Same(v.Vrn, vrn)))
-                throw new Fail(409, "This VRN is already registered.");
+                throw new Fail(409, "A vehicle with this VRN already exists.");
             return customer;
         }
 

@@ -22,8 +22,9 @@ namespace SyveliaApi
         {
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
-            var app = builder.Build();
             var state = new State(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            builder.Services.AddSingleton(state);
+            var app = builder.Build();
             var operations = new Api(state).Operations();
 
             app.MapMethods("/api/{operation}", new[] { "GET", "POST" }, async (HttpContext ctx, string operation) =>

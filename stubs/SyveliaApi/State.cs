@@ -56,6 +56,8 @@ namespace SyveliaApi
         public Dictionary<string, (string Name, byte[] Data)> Files = new Dictionary<string, (string, byte[])>();
         public Dictionary<string, User> Tokens = new Dictionary<string, User>();
         public Dictionary<string, string> Otps = new Dictionary<string, string>();
+        /// <summary>The mails and SMS sent, as printed, oldest first.</summary>
+        public List<string> Sent = new List<string>();
         public Dictionary<Guid, User> ResetTokens = new Dictionary<Guid, User>();
         public Dictionary<string, PushNotificationMobileRegistration> Devices = new Dictionary<string, PushNotificationMobileRegistration>();
         public List<SeedOrder> SeedOrders;
@@ -69,17 +71,18 @@ namespace SyveliaApi
                 var o = NewOrder(Users.First(u => u.CustomerId == s.Customer), Depot(s.Depot), Vehicle(s.Vehicle), s.Service == null ? null : Services.First(x => x.Id == s.Service),
                     s.Litres, false, s.OrderNumber, s.Driver, created);
                 var depotUser = Users.Where(u => u.DepotId == s.Depot).OrderBy(u => u.Category == 8 ? 0 : 1).First();
-                if (s.Status >= 4 && s.Status != 6 && s.Status != 8 && s.Status != 10)
+                if (s.Status >= 4 && s.Status != 6 && s.Status != 8)
                 {
                     o.LitresIssued = o.Litres;
                     o.DateIssued = o.SystemIssueDate = created.AddHours(20);
                     o.IssuedBy = new UserResponse { Id = depotUser.Id, FirstName = depotUser.FirstName };
                     o.VoucherNumber = "V" + o.Id;
+                    o.OdometerReading = 100000 + o.Id;
                 }
                 if (s.Status == 5) { o.EvolutionInvoiceNumber = "INV" + o.Id; o.InvoiceFileName = "INVOICE_" + o.Id + ".pdf"; }
                 if (s.Status == 12) o.DepotRejectReason = "Voucher does not match the litres issued";
                 if (s.Status == 6) o.ExpireReason = "Order validity period passed";
-                if (s.Status == 10) o.MoreDetails = "The depot could not fill this order; please place a replacement";
+                if (s.Status == 10) o.MoreDetails = "The depot issued this order but could not complete it; please place a replacement for the litres issued";
                 if (s.Status == 8) { o.CancellationReasonId = CancelReasons[0].Id; o.CancellationReason = CancelReasons[0].Value; o.CancellationDate = created.AddHours(3); }
                 if (s.Status == 9) { o.RequestedCancellationReasonId = CancelReasons[0].Id; o.RequestedCancellationReason = CancelReasons[0].Value; }
                 if (s.Status == 3) o.RejectionReason = "Credit limit exceeded";

@@ -126,10 +126,21 @@ namespace Syvelia.Mobile.Tests
 
         public string[] MenuNames => Get(() => ViewModelLocator.Resolve<MainMenuViewModel>().MainMenuEntries.Select(e => e.Name).ToArray());
 
+        /// <summary>The mails and SMS the backend has sent (as it printed them), oldest first.</summary>
+        public string[] Sent => Backend(s => s.Sent.ToArray());
+
+        /// <summary>Reads the backend's state under its lock, to see what the app's calls left there.</summary>
+        public T Backend<T>(Func<api::SyveliaApi.State, T> read)
+        {
+            var state = (api::SyveliaApi.State)_backend.Services.GetService(typeof(api::SyveliaApi.State));
+            lock (state) return read(state);
+        }
+
         public void Dispose()
         {
             Host?.Dispose();
             _backend.StopAsync().GetAwaiter().GetResult();
+            _backend.DisposeAsync().AsTask().GetAwaiter().GetResult();
             try { Directory.Delete(_dataFolder, true); } catch (IOException) { }
         }
     }

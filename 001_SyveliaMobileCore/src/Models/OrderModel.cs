@@ -392,7 +392,7 @@ namespace Syvelia.Mobile.Core.Models
         {
             get
             {
-                if (Status.ToUpper() == OrderStatus.PENDINGCANCELLATION.ToString())
+                if (Status.Replace(" ", "").ToUpper() == OrderStatus.PENDINGCANCELLATION.ToString())
                 {
                     _orderIsRequestedCancellation = true;
                 }
@@ -412,7 +412,7 @@ namespace Syvelia.Mobile.Core.Models
             {
                 // This is true for either a requested cancellation or a completed one, as opposed
                 // to OrderIsRequestedCancellation, which covers only the former.
-                if (Status.ToUpper() == OrderStatus.PENDINGCANCELLATION.ToString() 
+                if (Status.Replace(" ", "").ToUpper() == OrderStatus.PENDINGCANCELLATION.ToString() 
                 || Status.ToUpper() == OrderStatus.CANCELED.ToString())
                 {
                     _orderIsRequestedCancellationOrCancelled = true;
@@ -452,8 +452,8 @@ namespace Syvelia.Mobile.Core.Models
             {
                 if (Status.ToUpper() == OrderStatus.ISSUED.ToString() 
                     || Status.ToUpper() == OrderStatus.INVOICED.ToString()
-                    || Status.ToUpper() == OrderStatus.ISSUEDAWAITINGAPPROVAL.ToString()
-                    || Status.ToUpper() == OrderStatus.ISSUEDDEPOTREJECTED.ToString())
+                    || Status.Replace(" ", "").ToUpper() == OrderStatus.ISSUEDAWAITINGAPPROVAL.ToString()
+                    || Status.Replace(" ", "").ToUpper() == OrderStatus.ISSUEDDEPOTREJECTED.ToString())
                 {
                     _orderIsIssuedOrAbove = true;
                 }

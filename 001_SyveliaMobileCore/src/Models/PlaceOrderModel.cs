@@ -53,8 +53,8 @@ namespace Syvelia.Mobile.Core.Models
             }
         }
 
-        private int? _quanity;
-        public int? Quanity
+        private int _quanity;
+        public int Quanity
         {
             get => _quanity;
             set

@@ -829,7 +829,20 @@ namespace Syvelia.Mobile.Core.Services
         /// <param name="orderType">Order type.</param>
         public async Task ReplaceOrder(int orderId, int orderType)
         {
+            try
+            {
+                var request = new ReplaceOrderRequest
+                {
+                    OrderId = orderId,
+                    OrderTypeId = orderType
+                };
 
+                await ApiClient.ReplaceOrderAsync(request);
+            }
+            catch (Exception exc)
+            {
+                throw await HandleServicesError(exc);
+            }
         }
 
         /// <summary>

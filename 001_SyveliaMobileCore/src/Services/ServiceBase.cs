@@ -18,14 +18,13 @@ namespace Syvelia.Mobile.Core.Services
         public readonly IApiClient ApiClient;
         public readonly IAutoMappingService PropertyMapper;
         public ExcecutionContext ec;
-        public readonly CacheService CachingService;
+        public CacheService CachingService => ViewModelLocator.Resolve<CacheService>();
 
         public ServiceBase()
         {
             ApiClient = ViewModelLocator.Resolve<IApiClient>();
             PropertyMapper = ViewModelLocator.Resolve<IAutoMappingService>();
             ec = ViewModelLocator.Resolve<ExcecutionContext>();
-            CachingService = ViewModelLocator.Resolve<CacheService>();
         }
 
         /// <summary>

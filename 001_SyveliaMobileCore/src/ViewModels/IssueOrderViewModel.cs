@@ -416,11 +416,11 @@ namespace Syvelia.Mobile.Core.ViewModels
                 bool issuedWithPin = false;
                 var response = await _validations.ValidateAsync(this);
                 string responseMessage = string.Empty;
-                if (IssueOrder.AttendantPin != null && SelectedAttendant == null)
+                if (IssueOrder.AttendantPin != null && SelectedAttendant.Id == 0)
                 {
                     responseMessage += "Attendant selection is required when you provide a attendant pin.\n";
                 }
-                if (IssueOrder.DriverPin != null && SelectedDriver == null)
+                if (IssueOrder.DriverPin != null && SelectedDriver.Id == 0)
                 {
                     responseMessage += "Driver selection is required when you provide a driver pin.\n";
                 }

@@ -1615,6 +1615,12 @@ namespace Syvelia.Mobile.Core.ViewModels
 
 
                         }
+                        else
+                        {
+                            // Back on the page, e.g. from the camera page: the stored vouchers are
+                            // counted again so SetUISecurity shows their view buttons.
+                            VoucherCount = (await _orderService.GetMultipleVoucherDownloadLinksCode(SelectedOrder.Id)).Count;
+                        }
                     }
                     catch (Exception ex)
                     {

@@ -58,9 +58,9 @@ namespace Syvelia.Mobile.Core.ViewModels
 			{
 				var allFilteredVehicles = AllVehicles.Where(t =>
 						t.VRN.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
-						t.TrailerFleetVRN.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
-						t.FleetNumber.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
-						t.Description.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
+						t.TrailerFleetVRN?.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
+						t.FleetNumber?.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
+						t.Description?.IndexOf(SearchText, StringComparison.OrdinalIgnoreCase) >= 0 ||
 						t.Id.ToString().Contains(SearchText)
 					)?.ToList();
 				if (allFilteredVehicles != null)
