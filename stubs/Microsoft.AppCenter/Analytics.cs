@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.AppCenter.Analytics, which no registry here serves.
-// Events are recorded in Microsoft.AppCenter.AppCenterRecord instead of being sent.
+// Events are written out through Microsoft.AppCenter.AppCenterRecord instead of being sent.
 using System.Collections.Generic;
 
 namespace Microsoft.AppCenter.Analytics

@@ -1,5 +1,5 @@
-// Stand-in for Microsoft.AppCenter: the record of what the app sent to the analytics service
-// (a hook for the host and the tests, not part of the real library).
+// Stand-in for Microsoft.AppCenter: what the app sent to the analytics service, written one line an entry
+// (not part of the real library).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +11,6 @@ namespace Microsoft.AppCenter
     {
         public AppCenterEntry(string kind, string name, IDictionary<string, string> properties, Exception exception)
         {
-            Time = DateTime.Now;
             Kind = kind;
             Name = name;
             Properties = properties == null
@@ -19,8 +18,6 @@ namespace Microsoft.AppCenter
                 : new Dictionary<string, string>(properties);
             Exception = exception;
         }
-
-        public DateTime Time { get; }
 
         /// <summary>"Start", "UserId", "Event" or "Error".</summary>
         public string Kind { get; }
@@ -42,29 +39,12 @@ namespace Microsoft.AppCenter
 
     public static class AppCenterRecord
     {
-        private static readonly List<AppCenterEntry> Items = new List<AppCenterEntry>();
-
         /// <summary>Where each entry is written as one line; Console.Out unless the host sets another (null: silent).</summary>
         public static TextWriter Output { get; set; } = Console.Out;
 
-        /// <summary>A copy of everything recorded so far, oldest first.</summary>
-        public static IReadOnlyList<AppCenterEntry> Entries
-        {
-            get { lock (Items) return Items.ToList(); }
-        }
-
-        public static void Clear()
-        {
-            lock (Items) Items.Clear();
-        }
-
         internal static void Add(AppCenterEntry entry)
         {
-            lock (Items)
-            {
-                Items.Add(entry);
-                Output?.WriteLine(entry.ToString());
-            }
+            Output?.WriteLine(entry.ToString());
         }
     }
 }

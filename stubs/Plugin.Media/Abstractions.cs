@@ -13,8 +13,6 @@ namespace Plugin.Media.Abstractions
 
         bool IsTakePhotoSupported { get; }
 
-        bool IsPickPhotoSupported { get; }
-
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
 
         Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);

@@ -12,12 +12,8 @@ namespace Plugin.Media
     {
         private static IMedia _current;
 
-        /// <summary>The media service; a MediaImplementation unless the host sets another.</summary>
-        public static IMedia Current
-        {
-            get => _current ?? (_current = new MediaImplementation());
-            set => _current = value;
-        }
+        /// <summary>The media service, a MediaImplementation.</summary>
+        public static IMedia Current => _current ?? (_current = new MediaImplementation());
     }
 
     public class MediaImplementation : IMedia
@@ -32,11 +28,9 @@ namespace Plugin.Media
         /// Unset, a placeholder PNG is written under RootFolder and picked.</summary>
         public Func<string> GalleryImage { get; set; }
 
-        public bool IsCameraAvailable { get; set; } = true;
+        public bool IsCameraAvailable => true;
 
-        public bool IsTakePhotoSupported { get; set; } = true;
-
-        public bool IsPickPhotoSupported { get; set; } = true;
+        public bool IsTakePhotoSupported => true;
 
         public Task<bool> Initialize()
         {

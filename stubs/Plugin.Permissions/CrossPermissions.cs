@@ -10,12 +10,8 @@ namespace Plugin.Permissions
     {
         private static IPermissions _current;
 
-        /// <summary>The permission service; a PermissionsImplementation unless the host sets another.</summary>
-        public static IPermissions Current
-        {
-            get => _current ?? (_current = new PermissionsImplementation());
-            set => _current = value;
-        }
+        /// <summary>The permission service, a PermissionsImplementation.</summary>
+        public static IPermissions Current => _current ?? (_current = new PermissionsImplementation());
     }
 
     public class PermissionsImplementation : IPermissions

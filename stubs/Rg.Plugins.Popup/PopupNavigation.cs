@@ -11,15 +11,6 @@ namespace Rg.Plugins.Popup.Services
 {
     public class PopupNavigationEventArgs : EventArgs
     {
-        public PopupNavigationEventArgs(PopupPage page, bool isAnimated)
-        {
-            Page = page;
-            IsAnimated = isAnimated;
-        }
-
-        public PopupPage Page { get; }
-
-        public bool IsAnimated { get; }
     }
 
     public class PopupNavigation
@@ -45,7 +36,7 @@ namespace Rg.Plugins.Popup.Services
             page.Parent = Application.Current?.MainPage ?? (Element)Application.Current;
             _stack.Add(page);
             page.SendAppearing();
-            Pushed?.Invoke(this, new PopupNavigationEventArgs(page, animate));
+            Pushed?.Invoke(this, new PopupNavigationEventArgs());
             return Task.CompletedTask;
         }
 
@@ -54,17 +45,11 @@ namespace Rg.Plugins.Popup.Services
             if (_stack.Count == 0)
                 return Task.FromException(new IndexOutOfRangeException("No Page in PopupStack"));
 
-            return RemovePageAsync(_stack[_stack.Count - 1], animate);
-        }
-
-        internal Task RemovePageAsync(PopupPage page, bool animate = true)
-        {
-            if (!_stack.Remove(page))
-                return Task.FromException(new InvalidOperationException("The page has not been pushed yet or has been removed already"));
-
+            var page = _stack[_stack.Count - 1];
+            _stack.RemoveAt(_stack.Count - 1);
             page.SendDisappearing();
             page.Parent = null;
-            Popped?.Invoke(this, new PopupNavigationEventArgs(page, animate));
+            Popped?.Invoke(this, new PopupNavigationEventArgs());
             return Task.CompletedTask;
         }
     }

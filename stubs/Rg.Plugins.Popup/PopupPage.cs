@@ -1,7 +1,6 @@
 // Stand-in for Rg.Plugins.Popup's PopupPage: a content page shown over the current page through
 // PopupNavigation. The animation is kept, not played; a stand-in draws nothing.
 using Rg.Plugins.Popup.Animations;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 
 namespace Rg.Plugins.Popup.Pages
@@ -33,16 +32,6 @@ namespace Rg.Plugins.Popup.Pages
         {
             get => (IPopupAnimation)GetValue(AnimationProperty);
             set => SetValue(AnimationProperty, value);
-        }
-
-        /// <summary>
-        /// A tap on the shim around the popup, as the platform reports it: the popup closes when
-        /// CloseWhenBackgroundIsClicked is set.
-        /// </summary>
-        public void SendBackgroundClick()
-        {
-            if (CloseWhenBackgroundIsClicked)
-                _ = PopupNavigation.Instance.RemovePageAsync(this);
         }
     }
 }

@@ -36,8 +36,6 @@ namespace Syncfusion.Pdf
             _document = document;
         }
 
-        public int Count => Items.Count;
-
         /// <summary>Adds an A4 page at the end of the document.</summary>
         public PdfPage Add()
         {

@@ -34,7 +34,7 @@ namespace Syncfusion.Pdf.Graphics
         }
     }
 
-    public abstract class PdfImage
+    public class PdfImage
     {
         internal byte[] Data { get; private set; }
 
@@ -44,12 +44,8 @@ namespace Syncfusion.Pdf.Graphics
             using (var buffer = new MemoryStream())
             {
                 stream.CopyTo(buffer);
-                return new PdfBitmap { Data = buffer.ToArray() };
+                return new PdfImage { Data = buffer.ToArray() };
             }
         }
-    }
-
-    public class PdfBitmap : PdfImage
-    {
     }
 }

@@ -1,28 +1,13 @@
 // Stand-in for Syncfusion.SfAutoComplete.XForms (SfAutoComplete), which no registry here serves.
-// Typing Text filters DataSource by DisplayMemberPath and raises FilterCollectionChanged; it draws nothing.
+// Typing Text raises FilterCollectionChanged; it draws nothing.
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Reflection;
 using Xamarin.Forms;
 
 namespace Syncfusion.SfAutoComplete.XForms
 {
-    public enum SuggestionMode
-    {
-        StartsWith,
-        Contains
-    }
-
     public class FilterCollectionChangedEventArgs : EventArgs
     {
-        public FilterCollectionChangedEventArgs(object value)
-        {
-            Value = value;
-        }
-
-        /// <summary>The items of DataSource that match the typed text.</summary>
-        public object Value { get; }
     }
 
     public class SfAutoComplete : View
@@ -38,13 +23,11 @@ namespace Syncfusion.SfAutoComplete.XForms
 
         public static readonly BindableProperty TextProperty =
             BindableProperty.Create(nameof(Text), typeof(string), typeof(SfAutoComplete), string.Empty, BindingMode.TwoWay,
-                propertyChanged: (bindable, oldValue, newValue) => ((SfAutoComplete)bindable).Filter((string)newValue));
+                propertyChanged: (bindable, oldValue, newValue) =>
+                    ((SfAutoComplete)bindable).FilterCollectionChanged?.Invoke(bindable, new FilterCollectionChangedEventArgs()));
 
         public static readonly BindableProperty WatermarkProperty =
             BindableProperty.Create(nameof(Watermark), typeof(string), typeof(SfAutoComplete), string.Empty);
-
-        public static readonly BindableProperty SuggestionModeProperty =
-            BindableProperty.Create(nameof(SuggestionMode), typeof(SuggestionMode), typeof(SfAutoComplete), SuggestionMode.StartsWith);
 
         public IEnumerable DataSource
         {
@@ -76,52 +59,6 @@ namespace Syncfusion.SfAutoComplete.XForms
             set => SetValue(WatermarkProperty, value);
         }
 
-        public SuggestionMode SuggestionMode
-        {
-            get => (SuggestionMode)GetValue(SuggestionModeProperty);
-            set => SetValue(SuggestionModeProperty, value);
-        }
-
-        /// <summary>The items that matched the last typed text.</summary>
-        public IList<object> FilteredItems { get; private set; } = new List<object>();
-
         public event EventHandler<FilterCollectionChangedEventArgs> FilterCollectionChanged;
-
-        private void Filter(string text)
-        {
-            var matches = new List<object>();
-            if (DataSource != null && !string.IsNullOrEmpty(text))
-            {
-                foreach (var item in DataSource)
-                {
-                    var shown = DisplayText(item);
-                    if (shown == null)
-                        continue;
-                    var found = SuggestionMode == SuggestionMode.Contains
-                        ? shown.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0
-                        : shown.StartsWith(text, StringComparison.OrdinalIgnoreCase);
-                    if (found)
-                        matches.Add(item);
-                }
-            }
-
-            FilteredItems = matches;
-            FilterCollectionChanged?.Invoke(this, new FilterCollectionChangedEventArgs(matches));
-        }
-
-        private string DisplayText(object item)
-        {
-            if (item == null || string.IsNullOrEmpty(DisplayMemberPath))
-                return item?.ToString();
-
-            object value = item;
-            foreach (var name in DisplayMemberPath.Split('.'))
-            {
-                if (value == null)
-                    return null;
-                value = value.GetType().GetRuntimeProperty(name)?.GetValue(value);
-            }
-            return value?.ToString();
-        }
     }
 }

@@ -7,13 +7,6 @@ namespace Syncfusion.SfNumericTextBox.XForms
 {
     public class ValueEventArgs : EventArgs
     {
-        public ValueEventArgs(object value)
-        {
-            Value = value;
-        }
-
-        /// <summary>The new value.</summary>
-        public object Value { get; }
     }
 
     public class SfNumericTextBox : View
@@ -21,43 +14,16 @@ namespace Syncfusion.SfNumericTextBox.XForms
         public static readonly BindableProperty ValueProperty =
             BindableProperty.Create(nameof(Value), typeof(object), typeof(SfNumericTextBox), 0d, BindingMode.TwoWay,
                 propertyChanged: (bindable, oldValue, newValue) =>
-                    ((SfNumericTextBox)bindable).ValueChanged?.Invoke(bindable, new ValueEventArgs(newValue)));
-
-        public static readonly BindableProperty MinimumNumberDecimalDigitsProperty =
-            BindableProperty.Create(nameof(MinimumNumberDecimalDigits), typeof(int), typeof(SfNumericTextBox), 0);
-
-        public static readonly BindableProperty MaximumNumberDecimalDigitsProperty =
-            BindableProperty.Create(nameof(MaximumNumberDecimalDigits), typeof(int), typeof(SfNumericTextBox), 2);
-
-        public static readonly BindableProperty AllowNullProperty =
-            BindableProperty.Create(nameof(AllowNull), typeof(bool), typeof(SfNumericTextBox), false);
+                    ((SfNumericTextBox)bindable).ValueChanged?.Invoke(bindable, new ValueEventArgs()));
 
         public static readonly BindableProperty WatermarkProperty =
             BindableProperty.Create(nameof(Watermark), typeof(string), typeof(SfNumericTextBox), string.Empty);
 
-        /// <summary>The number shown (a double, or null when AllowNull).</summary>
+        /// <summary>The number shown (a double).</summary>
         public object Value
         {
             get => GetValue(ValueProperty);
             set => SetValue(ValueProperty, value);
-        }
-
-        public int MinimumNumberDecimalDigits
-        {
-            get => (int)GetValue(MinimumNumberDecimalDigitsProperty);
-            set => SetValue(MinimumNumberDecimalDigitsProperty, value);
-        }
-
-        public int MaximumNumberDecimalDigits
-        {
-            get => (int)GetValue(MaximumNumberDecimalDigitsProperty);
-            set => SetValue(MaximumNumberDecimalDigitsProperty, value);
-        }
-
-        public bool AllowNull
-        {
-            get => (bool)GetValue(AllowNullProperty);
-            set => SetValue(AllowNullProperty, value);
         }
 
         public string Watermark

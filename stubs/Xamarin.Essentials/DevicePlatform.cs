@@ -21,7 +21,5 @@ namespace Xamarin.Essentials
         public override bool Equals(object obj) => obj is DevicePlatform other && Equals(other);
 
         public override int GetHashCode() => _name == null ? 0 : _name.GetHashCode();
-
-        public override string ToString() => _name ?? string.Empty;
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Forms.Maps (Position, Distance, MapSpan, Pin, Map), which no registry here
-// serves. The map keeps its pins and the region it was moved to; it draws nothing.
+// serves. The map keeps its pins; it draws nothing.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -42,70 +42,22 @@ namespace Xamarin.Forms.Maps
         {
             return !left.Equals(right);
         }
-
-        public override string ToString()
-        {
-            return Latitude + ", " + Longitude;
-        }
     }
 
     public struct Distance
     {
-        private Distance(double meters)
-        {
-            Meters = meters;
-        }
-
-        public double Meters { get; }
-
-        public double Kilometers => Meters / 1000;
-
-        public static Distance FromMeters(double meters)
-        {
-            return new Distance(meters);
-        }
-
         public static Distance FromKilometers(double kilometers)
         {
-            return new Distance(kilometers * 1000);
+            return new Distance();
         }
     }
 
+    /// <summary>A region of the map; a stand-in draws no map, so it keeps nothing.</summary>
     public sealed class MapSpan
     {
-        // Length of one degree of latitude, in kilometres.
-        private const double KilometersPerDegree = 111.32;
-
-        public MapSpan(Position center, double latitudeDegrees, double longitudeDegrees)
-        {
-            Center = center;
-            LatitudeDegrees = latitudeDegrees;
-            LongitudeDegrees = longitudeDegrees;
-        }
-
-        public Position Center { get; }
-
-        public double LatitudeDegrees { get; }
-
-        public double LongitudeDegrees { get; }
-
-        /// <summary>Half the smaller side of the span.</summary>
-        public Distance Radius
-        {
-            get
-            {
-                var latitudeKm = LatitudeDegrees * KilometersPerDegree;
-                var longitudeKm = LongitudeDegrees * KilometersPerDegree * Math.Cos(Center.Latitude * Math.PI / 180);
-                return Distance.FromKilometers(Math.Min(latitudeKm, longitudeKm) / 2);
-            }
-        }
-
-        /// <summary>The span centred on center that reaches radius in every direction.</summary>
         public static MapSpan FromCenterAndRadius(Position center, Distance radius)
         {
-            var latitudeDegrees = 2 * radius.Kilometers / KilometersPerDegree;
-            var longitudeDegrees = latitudeDegrees / Math.Cos(center.Latitude * Math.PI / 180);
-            return new MapSpan(center, latitudeDegrees, longitudeDegrees);
+            return new MapSpan();
         }
     }
 
@@ -178,13 +130,9 @@ namespace Xamarin.Forms.Maps
 
         public IList<Pin> Pins => _pins;
 
-        /// <summary>The region last moved to; null until MoveToRegion is called.</summary>
-        public MapSpan VisibleRegion { get; private set; }
-
+        /// <summary>Moving the map is drawing, which a stand-in leaves out.</summary>
         public void MoveToRegion(MapSpan mapSpan)
         {
-            VisibleRegion = mapSpan;
-            OnPropertyChanged(nameof(VisibleRegion));
         }
     }
 }

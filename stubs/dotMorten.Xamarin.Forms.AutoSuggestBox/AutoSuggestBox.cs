@@ -1,6 +1,6 @@
 // Stand-in for dotMorten's AutoSuggestBox: a text box that offers ItemsSource as suggestions. It draws
-// nothing; what a user does on the device (typing, choosing a suggestion, submitting) comes through
-// TypeText, ChooseSuggestion and SubmitQuery, which raise the events the real control raises.
+// nothing; what a user does on the device (typing, choosing a suggestion) comes through TypeText and
+// ChooseSuggestion, which raise the events the real control raises.
 using System;
 using System.Collections;
 using System.Reflection;
@@ -98,13 +98,7 @@ namespace dotMorten.Xamarin.Forms
                 _textChangeReason = AutoSuggestionBoxTextChangeReason.ProgrammaticChange;
             }
 
-            QuerySubmitted?.Invoke(this, new AutoSuggestBoxQuerySubmittedEventArgs(Text, item));
-        }
-
-        /// <summary>The user submits the typed text without choosing a suggestion (QuerySubmitted).</summary>
-        public void SubmitQuery()
-        {
-            QuerySubmitted?.Invoke(this, new AutoSuggestBoxQuerySubmittedEventArgs(Text, null));
+            QuerySubmitted?.Invoke(this, new AutoSuggestBoxQuerySubmittedEventArgs(item));
         }
 
         string FormatItem(object item)
@@ -152,13 +146,10 @@ namespace dotMorten.Xamarin.Forms
 
     public sealed class AutoSuggestBoxQuerySubmittedEventArgs : EventArgs
     {
-        internal AutoSuggestBoxQuerySubmittedEventArgs(string queryText, object chosenSuggestion)
+        internal AutoSuggestBoxQuerySubmittedEventArgs(object chosenSuggestion)
         {
-            QueryText = queryText;
             ChosenSuggestion = chosenSuggestion;
         }
-
-        public string QueryText { get; }
 
         public object ChosenSuggestion { get; }
     }

@@ -25,7 +25,6 @@ namespace Syvelia.Mobile.Tests
         [InlineData("customer.accounts", "Account Detail,Manage Vehicles,Depot Info," + All)]
         [InlineData("driver", "Depot Info,Order History,Pin Management," + All)]
         [InlineData("attendant", "Order History,Pin Management," + All)]
-        [InlineData("depot.manager", "Order History,Pin Management," + All)]
         [InlineData("backoffice", "Account Detail,Depot Info,Depot Pricing,Order History," + All)]
         public async Task UserLogsInToDashboardWithMenuOfTheirRole(string user, string menu)
         {

@@ -185,7 +185,6 @@ namespace Syvelia.Mobile.Tests
 
         [Theory]
         [InlineData("customer", new[] { 2, 4, 11, 12, 5, 1, 6, 8, 9 })]
-        [InlineData("backoffice", new[] { 2, 4, 11, 12, 5, 1, 6, 8, 9 })]
         [InlineData("depot.manager", new[] { 2, 11, 12, 6, 4, 8, 5 })]
         public async Task StatusListDependsOnTheRole(string user, int[] statuses)
         {

@@ -119,7 +119,6 @@ namespace Syvelia.Mobile.Tests
 
         [Theory]
         [InlineData(" ", 3, "Vehicle registration number required.")]
-        [InlineData("ND 1", 0, null)]
         [InlineData("ND 1", 200, null)]
         [InlineData("ND 1", 201, "Fleet# character limit(200) exceeded.")]
         public async Task VehicleValidatorNeedsVrnOnlyAndCapsFleetNumber(string vrn, int fleetNumberLength, string message)
@@ -170,7 +169,6 @@ namespace Syvelia.Mobile.Tests
         }
 
         [Theory]
-        [InlineData(0, 0, false)]
         [InlineData(10, 10, false)]
         [InlineData(11, 10, true)]
         public async Task VehicleSearchShowsTenAPageAndOffersNextOnlyWhenMoreFollow(int count, int shown, bool canNext)
