@@ -34,7 +34,7 @@ namespace Syvelia.Mobile.Core
                 // Types must be registered before any Resolve call below, or resolution fails.
                 ViewModelLocator.RegisterAll();
 
-                ViewModelLocator.Resolve<NavigationService>();
+                _navService = ViewModelLocator.Resolve<NavigationService>();
 
                 AppCenterBase = ViewModelLocator.Resolve<AppCenterBase>();
 

@@ -34,6 +34,19 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal(menu, string.Join(",", app.MenuNames));
         }
 
+        // A tapped push notification: the phone's head sends "NAVIGATE" and the app returns to its root page.
+        [Fact]
+        public async Task NotificationReturnsToTheRootPage()
+        {
+            using var app = AppSession.Start();
+            await app.LoginAsync("customer");
+            await app.PageAsync<DashboardPage>();
+            app.Menu("Order History");
+            await app.PageAsync<OrderSearchPage>();
+            app.Do(() => MessagingCenter.Send(new OrderNavigationModel(), "NAVIGATE"));
+            await app.PageAsync<DashboardPage>();
+        }
+
         [Fact]
         public async Task CustomerLoginPreloadsTheCaches()
         {
