@@ -151,6 +151,22 @@ namespace Syvelia.Mobile.Tests
         });
 
         /// <summary>Logs in, opens Order History and taps the order; returns the history view model.</summary>
+        // Capturing a voucher from the issue page on a listed device: back from the camera page, its button shows.
+        [Fact]
+        public async Task ListedDeviceCapturesVoucherForTheIssue()
+        {
+            using var app = AppSession.Start();
+            var issue = await OpenIssueAsync(app, "depot.harrismith", "PO-6999");
+            app.Host.DeviceModel = "AGS2-L09";
+            app.Tap(issue.CaptureVoucherCommand);
+            var camera = await app.ShownAsync<CameraPage, CameraViewModel>();
+            app.Do(() => CameraPage.OnPhotoCaptured(new byte[] { 1, 2, 3 }));   // as the native renderer does
+            app.Tap(camera.UploadVoucherCommand);
+            Assert.Equal("Successfully uploaded voucher.", await app.DialogAsync());
+            await app.PageAsync<IssueOrderPage>();
+            await app.UntilAsync(() => issue.VoucherCount == 1 && issue.IsVisibleViewVoucher, "voucher counted");
+        }
+
         static async Task<OrderSearchViewModel> SelectOrderAsync(AppSession app, string user, string orderNumber)
         {
             await app.LoginAsync(user);
@@ -160,7 +176,6 @@ namespace Syvelia.Mobile.Tests
             await app.UntilAsync(() => search.AllOrders.Any(o => o.OrderNumber == orderNumber), orderNumber + " listed");
             var order = app.Get(() => search.AllOrders.First(o => o.OrderNumber == orderNumber));
             app.Do(() => search.SelectedOrder = order);
-            app.Tap(search.OrderSelectCommand, order);
             return search;
         }
 

@@ -659,6 +659,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 TrackEventPageViews("ISSUE_ORDER");
                 // Runs again when the page reappears, for example after returning from the camera
                 // page, so voucher buttons and the variance reflect any changes.
+                VoucherCount = (await _orderService.GetMultipleVoucherDownloadLinksCode(OrderDetail.Id)).Count();
                 SetUISecurity();
                 IssueOrder.VarianceCalculation();
             }
