@@ -20,10 +20,7 @@ namespace Syvelia.Mobile.Tests
         public async Task RegisterWithOtpAndPasswordThenLogIn()
         {
             using var app = AppSession.Start();
-            var login = await app.ShownAsync<LoginPage, LoginViewModel>();
-            app.Tap(login.StartCustomerApplicationCommand);
-            var vm = await app.ShownAsync<CustomerApplicationPage, CustomerApplicationViewModel>();
-            app.Tap(vm.NavRegister);
+            var vm = await RegistrationAsync(app);
             app.Do(() =>
             {
                 vm.CustomerRegistration.FirstName = "Nia";
@@ -89,10 +86,7 @@ namespace Syvelia.Mobile.Tests
         public async Task RegistrationRefusesEmailsThatDoNotMatch()
         {
             using var app = AppSession.Start();
-            var login = await app.ShownAsync<LoginPage, LoginViewModel>();
-            app.Tap(login.StartCustomerApplicationCommand);
-            var vm = await app.ShownAsync<CustomerApplicationPage, CustomerApplicationViewModel>();
-            app.Tap(vm.NavRegister);
+            var vm = await RegistrationAsync(app);
             app.Do(() =>
             {
                 (vm.CustomerRegistration.FirstName, vm.CustomerRegistration.LastName, vm.CustomerRegistration.CellNo) = ("Nia", "New", "0825551234");
@@ -212,6 +206,16 @@ namespace Syvelia.Mobile.Tests
         /// Fills the business steps after basic detail (director given), leaving the field named blank, and steps on
         /// to document upload; a step that does not move on fails.
         /// </summary>
+        /// <summary>Login page → Start application → the registration step.</summary>
+        static async Task<CustomerApplicationViewModel> RegistrationAsync(AppSession app)
+        {
+            var login = await app.ShownAsync<LoginPage, LoginViewModel>();
+            app.Tap(login.StartCustomerApplicationCommand);
+            var vm = await app.ShownAsync<CustomerApplicationPage, CustomerApplicationViewModel>();
+            app.Tap(vm.NavRegister);
+            return vm;
+        }
+
         static async Task BusinessStepsAsync(AppSession app, CustomerApplicationViewModel vm, string blank = null)
         {
             app.Do(() => { vm.Application.DirectorName = "Amy Applicant"; vm.Application.DirectorID = "8001015009087"; });
