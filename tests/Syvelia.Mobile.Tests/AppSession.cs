@@ -36,7 +36,12 @@ namespace Syvelia.Mobile.Tests
             _dataFolder = dataFolder;
             ApiUrl = backend.Urls.First();
             if (startApp)
+            {
                 Host = MobileHost.Start(ApiUrl, dataFolder, Output);
+                // A new session is a new device: inputs an earlier test gave the process-wide device go.
+                Host.DeviceModel = NewDeviceModel;
+                Host.PickedFile = null;
+            }
         }
 
         public string ApiUrl { get; }
@@ -50,6 +55,9 @@ namespace Syvelia.Mobile.Tests
 
         static Microsoft.AspNetCore.Builder.WebApplication StartBackend() =>
             api::SyveliaApi.Program.StartAsync("http://127.0.0.1:0").GetAwaiter().GetResult();
+
+        // The device model before any test sets one.
+        static readonly string NewDeviceModel = Xamarin.Essentials.DeviceInfo.Model;
 
         // Taken before any app starts: the host points the temp folder into its data folder.
         static readonly string DataRoot = Path.Combine(Path.GetTempPath(), "syvelia-tests");
