@@ -376,7 +376,7 @@ namespace SyveliaApi
         object Invoice(Call c)
         {
             var o = OrderFor(c.User, c.Int("orderId"));
-            if (o.StatusId != 4 && o.StatusId != 5)
+            if (o.StatusId != 4 && o.StatusId != 5 && o.StatusId != 11 && o.StatusId != 12)
                 return new InvoiceQueryResponse { Size = -1 };
             var name = "INVOICE_" + o.Id + ".pdf";
             var pdf = Render.Invoice(o);
@@ -562,9 +562,9 @@ namespace SyveliaApi
             var driver = s.UserById(r.DriverId);
             var attendant = s.UserById(r.AttendantId);
             var errors = new List<string>();
-            if (!string.IsNullOrEmpty(r.DriverPin) && (driver?.CustomerId != o.Customer.Id || driver.Pin != r.DriverPin))
+            if (!string.IsNullOrEmpty(r.DriverPin) && (driver?.CustomerId != o.Customer.Id || !SamePin(driver.Pin, r.DriverPin)))
                 errors.Add("Invalid Driver Pin.");
-            if (!string.IsNullOrEmpty(r.AttendantPin) && (attendant?.DepotId != o.DepotId || attendant.Pin != r.AttendantPin))
+            if (!string.IsNullOrEmpty(r.AttendantPin) && (attendant?.DepotId != o.DepotId || !SamePin(attendant.Pin, r.AttendantPin)))
                 errors.Add("Invalid Attendant Pin.");
             if (!r.Approval && o.ValidateDriver && string.IsNullOrEmpty(r.DriverPin))
                 errors.Add("Driver Pin is required for this customer.");
@@ -602,6 +602,10 @@ namespace SyveliaApi
             }
             return new IssueOrderCommandResponse();
         }
+
+        // The app sends the PINs of an issue as numbers ("0815" as "815").
+        static bool SamePin(string stored, string given) =>
+            int.TryParse(stored, out var a) && int.TryParse(given, out var b) && a == b;
 
         object RejectPreIssued(Call c)
         {

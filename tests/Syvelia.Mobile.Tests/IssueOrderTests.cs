@@ -19,7 +19,7 @@ namespace Syvelia.Mobile.Tests
             var issue = await OpenIssueAsync(app, "depot.harrismith", "PO-6999");
             var picker = app.Get(() => (DatePicker)app.Shown.FindByName("IssueDatePicker"));
             app.Do(() => picker.Date = DateTime.Today);
-            Fill(app, issue, "900", driverPin: "4321", attendantPin: "2468");
+            Fill(app, issue, "900", driverPin: "4321", attendantPin: "0468");
             app.Do(() => issue.SelectedAttendant = issue.DriversAttendants.Attendants.Single());
 
             app.Tap(issue.IssueOrderCommand, "");
@@ -126,7 +126,7 @@ namespace Syvelia.Mobile.Tests
         [Theory]
         // NAM-101 has no driver on the order; PO-6999 has driver (PIN 4321) and 900 litres ordered.
         [InlineData("NAM-101", "300", "4321", null, "Driver selection is required when you provide a driver pin.\n")]
-        [InlineData("PO-6999", "900", "4321", "2468", "Attendant selection is required when you provide a attendant pin.\n")]
+        [InlineData("PO-6999", "900", "4321", "0468", "Attendant selection is required when you provide a attendant pin.\n")]
         [InlineData("PO-6999", "950", "4321", null, "Comment is required when issued litres are more than ordered litres.")]
         [InlineData("PO-6999", "900", "1111", null, "Driver pin is invalid.\n")]
         public async Task IssueCrossChecksStopTheIssue(string order, string litres, string driverPin, string attendantPin, string message)

@@ -137,6 +137,7 @@ namespace Syvelia.Mobile.Tests
             var forgot = await app.ShownAsync<ForgotPasswordPage, ForgotPasswordViewModel>();
             app.Tap(forgot.ForgotPasswordCommand);
             Assert.Contains("Please provide an email address.", await app.DialogAsync());
+            Assert.True(app.Get(() => forgot.IsBusyInverse));
             app.Do(() => forgot.ForgotPassword.Email = "customer@example.com");
             app.Tap(forgot.ForgotPasswordCommand);
             Assert.Contains("check your email", await app.DialogAsync());

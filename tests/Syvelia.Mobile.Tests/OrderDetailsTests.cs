@@ -82,7 +82,7 @@ namespace Syvelia.Mobile.Tests
         public async Task CustomerDownloadsAndViewsTheInvoicePdf()
         {
             using var app = AppSession.Start();
-            var vm = await OpenAsync(app, "customer", "PO-6950");
+            var vm = await OpenAsync(app, "customer", "PO-6998");
             Assert.True(app.Get(() => vm.IsVisibleViewInvoice));
             app.Tap(vm.DownloadInvoiceCommand);
             var page = await app.PageAsync<PdfWebPage>();
