@@ -8,7 +8,7 @@ namespace Microsoft.AppCenter.Analytics
     {
         public static void TrackEvent(string name, IDictionary<string, string> properties = null)
         {
-            AppCenterRecord.Add(new AppCenterEntry("Event", name, properties, null));
+            AppCenterRecord.Add("Event", name, properties);
         }
     }
 }

@@ -9,12 +9,12 @@ namespace Microsoft.AppCenter
         public static void Start(string appSecret, params Type[] services)
         {
             var names = Array.ConvertAll(services ?? new Type[0], t => t.Name);
-            AppCenterRecord.Add(new AppCenterEntry("Start", string.Join(",", names), null, null));
+            AppCenterRecord.Add("Start", string.Join(",", names));
         }
 
         public static void SetUserId(string userId)
         {
-            AppCenterRecord.Add(new AppCenterEntry("UserId", userId, null, null));
+            AppCenterRecord.Add("UserId", userId);
         }
     }
 }

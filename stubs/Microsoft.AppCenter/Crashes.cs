@@ -14,7 +14,7 @@ namespace Microsoft.AppCenter.Crashes
     {
         public static void TrackError(Exception exception, IDictionary<string, string> properties = null)
         {
-            AppCenterRecord.Add(new AppCenterEntry("Error", exception?.GetType().Name, properties, exception));
+            AppCenterRecord.Add("Error", exception?.GetType().Name, properties, exception);
         }
 
         /// <summary>The crash of the previous session: none here.</summary>

@@ -111,6 +111,7 @@ namespace Syvelia.Mobile.Host
             HostPlatform.BeginInvokeOnMainThread = _loop.Post;
             HostPlatform.IsMainThread = () => _loop.IsMainThread;
             HostPlatform.Output = _output;
+            Xamarin.Forms.OpenWhatsApp.Chat.Output = _output;
 
             Device.PlatformServices = new HostPlatformServices(_loop, _output, () => _stopRequested.TrySetResult(true));
             Device.Info = new HostDeviceInfo();

@@ -1,5 +1,4 @@
-// Stand-in for Xamarin.Essentials.Launcher: reports on HostPlatform.Output the address the device would open
-// and keeps the last one.
+// Stand-in for Xamarin.Essentials.Launcher: reports on HostPlatform.Output the address the device would open.
 using System;
 using System.Threading.Tasks;
 
@@ -7,12 +6,8 @@ namespace Xamarin.Essentials
 {
     public static class Launcher
     {
-        /// <summary>The last address opened.</summary>
-        public static Uri LastUri { get; private set; }
-
         public static Task OpenAsync(Uri uri)
         {
-            LastUri = uri;
             HostPlatform.Output.WriteLine($"open: {uri}");
             return Task.CompletedTask;
         }

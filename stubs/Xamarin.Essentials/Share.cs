@@ -1,24 +1,18 @@
-// Stand-in for Xamarin.Essentials.Share: reports on HostPlatform.Output what the share sheet would be given
-// and keeps the last request.
+// Stand-in for Xamarin.Essentials.Share: reports on HostPlatform.Output what the share sheet would be given.
 using System.Threading.Tasks;
 
 namespace Xamarin.Essentials
 {
     public static class Share
     {
-        /// <summary>The last text or file share asked for.</summary>
-        public static ShareRequestBase LastRequest { get; private set; }
-
         public static Task RequestAsync(ShareTextRequest request)
         {
-            LastRequest = request;
             HostPlatform.Output.WriteLine($"share: text \"{request.Title}\"{System.Environment.NewLine}{request.Text}");
             return Task.CompletedTask;
         }
 
         public static Task RequestAsync(ShareFileRequest request)
         {
-            LastRequest = request;
             HostPlatform.Output.WriteLine($"share: file \"{request.Title}\" {request.File.FullPath}");
             return Task.CompletedTask;
         }

@@ -1,48 +1,12 @@
 // Stand-in for Xamarin.Forms.Maps (Position, Distance, MapSpan, Pin, Map), which no registry here
 // serves. The map keeps its pins; it draws nothing.
-using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 namespace Xamarin.Forms.Maps
 {
-    public struct Position : IEquatable<Position>
-    {
-        public Position(double latitude, double longitude)
-        {
-            Latitude = latitude;
-            Longitude = longitude;
-        }
-
-        public double Latitude { get; }
-
-        public double Longitude { get; }
-
-        public bool Equals(Position other)
-        {
-            return Latitude.Equals(other.Latitude) && Longitude.Equals(other.Longitude);
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is Position other && Equals(other);
-        }
-
-        public override int GetHashCode()
-        {
-            return (Latitude.GetHashCode() * 397) ^ Longitude.GetHashCode();
-        }
-
-        public static bool operator ==(Position left, Position right)
-        {
-            return left.Equals(right);
-        }
-
-        public static bool operator !=(Position left, Position right)
-        {
-            return !left.Equals(right);
-        }
-    }
+    /// <summary>Compared by value: the app's MapLocation compares positions with ==.</summary>
+    public record struct Position(double Latitude, double Longitude);
 
     public struct Distance
     {
@@ -63,17 +27,12 @@ namespace Xamarin.Forms.Maps
 
     public enum MapType
     {
-        Street,
-        Satellite,
-        Hybrid
+        Street
     }
 
     public enum PinType
     {
-        Generic,
-        Place,
-        SavedPin,
-        SearchResult
+        Place
     }
 
     public class Pin : Element
@@ -88,7 +47,7 @@ namespace Xamarin.Forms.Maps
             BindableProperty.Create(nameof(Position), typeof(Position), typeof(Pin), default(Position));
 
         public static readonly BindableProperty TypeProperty =
-            BindableProperty.Create(nameof(Type), typeof(PinType), typeof(Pin), PinType.Generic);
+            BindableProperty.Create(nameof(Type), typeof(PinType), typeof(Pin), PinType.Place);
 
         public string Label
         {

@@ -7,7 +7,6 @@ using Syvelia.Mobile.Core.Validators;
 using Syvelia.Mobile.Core.ViewModels;
 using Syvelia.Mobile.Core.Views;
 using Xamarin.Essentials;
-using Xamarin.Forms.OpenWhatsApp;
 using Xunit;
 
 namespace Syvelia.Mobile.Tests
@@ -193,9 +192,8 @@ namespace Syvelia.Mobile.Tests
             var login = await app.ShownAsync<LoginPage, LoginViewModel>();
             app.Do(() => login.AutoLogin = true);
             var vm = await ApplicationAsync(app);
-            var chats = Chat.Opened.Count;
             app.Tap(vm.EmailSupportCommand);
-            Assert.Equal((chats + 1, "QUERY:"), (Chat.Opened.Count, Chat.LastOpened.Message));
+            Assert.Contains("[WhatsApp] chat with +27000000000: QUERY:", app.Output.ToString());
             Assert.Equal("applicant", await SecureStorage.GetAsync("username"));
             app.Tap(vm.LogoutCommand);
             await app.PageAsync<LoginPage>();

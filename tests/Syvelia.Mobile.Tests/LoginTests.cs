@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Syvelia.Mobile.Core.Models;
@@ -9,7 +11,6 @@ using Syvelia.Mobile.Core.Views;
 using Syncfusion.SfPdfViewer.XForms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Xamarin.Forms.OpenWhatsApp;
 using Xunit;
 
 namespace Syvelia.Mobile.Tests
@@ -170,14 +171,13 @@ namespace Syvelia.Mobile.Tests
             await app.PageAsync<DashboardPage>();
             app.Menu("Manual");
             var page = await app.PageAsync<PdfWebPage>();
-            await app.UntilAsync(() => page.FindByName<SfPdfViewer>("pdfViewerControl").PageCount > 0, "the manual's pages");
+            await app.UntilAsync(() => page.FindByName<SfPdfViewer>("pdfViewerControl").InputFileStream is MemoryStream s && s.ToArray().AsSpan().StartsWith("%PDF"u8), "the manual's PDF");
 
             var menu = ViewModelLocator.Resolve<MainMenuViewModel>();
             app.Tap(menu.VideoSupportCommand, "2");
             await app.UntilAsync(() => app.Output.ToString().Contains("open: https://www.youtube.com/"), "the help video opened");
-            var chats = Chat.Opened.Count;
             app.Tap(menu.EmailSupportCommand);
-            await app.UntilAsync(() => Chat.Opened.Count > chats && Chat.LastOpened.Message == "QUERY:", "the WhatsApp chat opened");
+            await app.UntilAsync(() => app.Output.ToString().Contains("[WhatsApp] chat with +15555550100: QUERY:"), "the WhatsApp chat opened");
         }
 
         // ServiceBase.HandleServicesError: a 401 on a session logs in again with the stored request and the caller retries.

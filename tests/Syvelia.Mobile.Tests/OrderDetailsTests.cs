@@ -2,6 +2,7 @@ extern alias api;
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Syncfusion.SfPdfViewer.XForms;
 using Syvelia.Mobile.Core.Resx;
@@ -9,7 +10,6 @@ using Syvelia.Mobile.Core.Services;
 using Syvelia.Mobile.Core.ViewModels;
 using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Views;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 
@@ -50,10 +50,10 @@ namespace Syvelia.Mobile.Tests
             using var app = AppSession.Start();
             var vm = await OpenAsync(app, "customer", "PO-7002");
             app.Tap(vm.ShareDetailsCommand);
-            var shared = (ShareTextRequest)app.Get(() => Share.LastRequest);
-            Assert.Contains("ORDER NUMBER:PO-7002", shared.Text);
-            Assert.Contains("VEHICLE:ND 654-321", shared.Text);
-            Assert.Contains("ORDERED LITRES:500", shared.Text);
+            var shared = app.Output.ToString().Split("share: text ")[1];
+            Assert.Contains("ORDER NUMBER:PO-7002", shared);
+            Assert.Contains("VEHICLE:ND 654-321", shared);
+            Assert.Contains("ORDERED LITRES:500", shared);
         }
 
         [Fact]
@@ -72,8 +72,8 @@ namespace Syvelia.Mobile.Tests
             Back(app);
             await app.PageAsync<OrderDetailsPage>();
             app.Tap(vm.ShareQRCodeCommand);
-            await app.UntilAsync(() => Share.LastRequest is ShareFileRequest, "QR file shared");
-            var file = ((ShareFileRequest)app.Get(() => Share.LastRequest)).File.FullPath;
+            await app.UntilAsync(() => app.Output.ToString().Contains("share: file "), "QR file shared");
+            var file = Regex.Match(app.Output.ToString(), "share: file \".*\" (.*)").Groups[1].Value;
             using var http = new System.Net.Http.HttpClient();
             Assert.Equal(await http.GetByteArrayAsync(url), File.ReadAllBytes(file));
         }
@@ -87,7 +87,7 @@ namespace Syvelia.Mobile.Tests
             app.Tap(vm.DownloadInvoiceCommand);
             var page = await app.PageAsync<PdfWebPage>();
             var pdf = app.Get(() => page.FindByName<SfPdfViewer>("pdfViewerControl"));
-            await app.UntilAsync(() => pdf.IsVisible && pdf.PageCount > 0, "invoice pages in the viewer");
+            await app.UntilAsync(() => pdf.IsVisible && pdf.InputFileStream is MemoryStream s && s.ToArray().AsSpan().StartsWith("%PDF"u8), "invoice pages in the viewer");
             Assert.Equal("Invoice", app.Get(() => page.Title));
         }
 
@@ -146,7 +146,7 @@ namespace Syvelia.Mobile.Tests
             app.Tap(vm.DownloadVoucherCommand, "1");
             var page = await app.PageAsync<PdfWebPage>();
             var pdf = app.Get(() => page.FindByName<SfPdfViewer>("pdfViewerControl"));
-            await app.UntilAsync(() => pdf.IsVisible && pdf.PageCount > 0, "voucher pages in the viewer");
+            await app.UntilAsync(() => pdf.IsVisible && pdf.InputFileStream is MemoryStream s && s.ToArray().AsSpan().StartsWith("%PDF"u8), "voucher pages in the viewer");
         }
 
         [Fact]

@@ -10,7 +10,6 @@ using Syvelia.Mobile.Core.ViewModels;
 using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Views;
 using UXDivers.Grial;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
 
@@ -214,9 +213,9 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal("Harrismith Depot", app.Get(() => map.Pins.Single().Label));
 
             app.Tap(vm.PhoneDepotCommand);
-            Assert.Equal("tel:0580000102", Launcher.LastUri.ToString());
+            Assert.Contains("open: tel:0580000102", app.Output.ToString());
             app.Tap(vm.ShareDepotInfoCommand);
-            Assert.Contains("CONTACT NUMBER:0580000102", ((ShareTextRequest)Share.LastRequest).Text);
+            Assert.Contains("CONTACT NUMBER:0580000102", app.Output.ToString().Split("share: text ")[1]);
         }
 
         [Fact]
