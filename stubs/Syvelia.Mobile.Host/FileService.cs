@@ -22,7 +22,7 @@ namespace Syvelia.Mobile.Host
             {
                 var path = Path.Combine(DocumentsFolder, name);
                 if (!File.Exists(path))
-                    File.WriteAllText(path, name.EndsWith(".pdf") ? BlankPdf() : BlankHtml(Path.GetFileNameWithoutExtension(name)), new UTF8Encoding(false));
+                    File.WriteAllText(path, name.EndsWith(".pdf") ? BlankPdf : BlankHtml(Path.GetFileNameWithoutExtension(name)), new UTF8Encoding(false));
             }
         }
 
@@ -44,28 +44,11 @@ namespace Syvelia.Mobile.Host
         static string BlankHtml(string title) =>
             "<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\"><title>" + title + "</title></head>\n<body></body>\n</html>\n";
 
-        // One blank A4 page; the cross-reference offsets are counted as the objects are written.
-        static string BlankPdf()
-        {
-            string[] objects =
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << >> >>",
-            };
-            var pdf = new StringBuilder("%PDF-1.4\n");
-            var offsets = new int[objects.Length];
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets[i] = pdf.Length;
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
-            }
-            var xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append('\n').Append("0000000000 65535 f \n");
-            foreach (var offset in offsets)
-                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            return pdf.ToString();
-        }
+        // One blank A4 page.
+        const string BlankPdf =
+            "%PDF-1.4\n1 0 obj\n<< /Type /Catalog /Pages 2 0 R >>\nendobj\n2 0 obj\n<< /Type /Pages /Kids [3 0 R] /Count 1 >>\nendobj\n" +
+            "3 0 obj\n<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << >> >>\nendobj\n" +
+            "xref\n0 4\n0000000000 65535 f \n0000000009 00000 n \n0000000058 00000 n \n0000000115 00000 n \n" +
+            "trailer\n<< /Size 4 /Root 1 0 R >>\nstartxref\n203\n%%EOF\n";
     }
 }
