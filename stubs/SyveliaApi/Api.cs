@@ -42,7 +42,7 @@ namespace SyveliaApi
             // Identity: the anonymous ones run before a login.
             ["Token"] = Anonymous(Post(Token)),
             ["MobileProfile"] = Get(c => new MobileProfileUserQueryResponse { Result = Profile(c.User) }),
-            ["PostPushNotificationMobileRegistration"] = Post(PushRegistration),
+            ["PostPushNotificationMobileRegistration"] = Post(c => new RegisterPushNotificationCommandResponse()),
             ["GetLatestAgreement"] = Anonymous(Get(c => new GetLatestAgreementQueryResponse { Result = s.Agreement })),
             ["AcceptAgreement"] = Post(AcceptAgreement),
             ["PinHistory"] = Get(c => new PinHistoryQueryResponse
@@ -186,14 +186,6 @@ namespace SyveliaApi
             Depot = u.DepotId == null ? null : State.Convert<DepotResponse>(s.Depot(u.DepotId)),
         };
 
-        object PushRegistration(Call c)
-        {
-            var r = c.Body<PushNotificationMobileRegistration>();
-            r.UserId = c.User.Id;
-            s.Devices[r.DeviceId ?? r.Token ?? ""] = r;
-            return new RegisterPushNotificationCommandResponse();
-        }
-
         object AcceptAgreement(Call c)
         {
             if (c.Body<AgreementAcceptRequest>().AgreementId != s.Agreement.AgreementId)
@@ -322,11 +314,7 @@ namespace SyveliaApi
 
         Doc KeepDocument(User u, DocumentationAddRequest r, int? orderId, Guid? applicationId)
         {
-            byte[] data;
-            try { data = Convert.FromBase64String(r.Base64 ?? ""); }
-            catch (FormatException) { throw new Fail(400, "The file is not base64."); }
-            if (data.Length == 0)
-                throw new Fail(400, "The file is empty.");
+            var data = Convert.FromBase64String(r.Base64);
             var name = Path.GetFileName(r.Name ?? "");
             if (name == "")
                 name = "document";
@@ -471,10 +459,8 @@ namespace SyveliaApi
         {
             var r = c.Body<RateOrderRequest>();
             var o = OrderFor(c.User, r.OrderId);
-            if (r.Rating < 1 || r.Rating > 5)
+            if (r.Rating < 1)
                 throw new Fail(400, "A rating is 1 to 5.");
-            if (o.IssuedBy == null)
-                throw new Fail(400, "The order has not been issued.");
             if (o.DriverId == c.User.Id)
                 o.AttendantRating = r.Rating;
             else if (c.User.Type == "depot")

@@ -59,7 +59,6 @@ namespace SyveliaApi
         /// <summary>The mails and SMS sent, as printed, oldest first.</summary>
         public List<string> Sent = new List<string>();
         public Dictionary<Guid, User> ResetTokens = new Dictionary<Guid, User>();
-        public Dictionary<string, PushNotificationMobileRegistration> Devices = new Dictionary<string, PushNotificationMobileRegistration>();
         public List<SeedOrder> SeedOrders;
 
         public State(string seedFile)

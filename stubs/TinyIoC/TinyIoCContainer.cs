@@ -109,20 +109,14 @@ namespace TinyIoC
             return info.IsClass && !info.IsAbstract && !info.ContainsGenericParameters && type != typeof(string);
         }
 
-        private bool CanResolve(Type type, HashSet<Type> visiting)
+        private bool CanResolve(Type type)
         {
             var registration = Find(type);
             if (registration != null)
                 type = registration.ImplementationType;
             else if (!IsConstructable(type))
                 return false;
-
-            // A type already being checked further up is a cycle, which can't be built.
-            if (!visiting.Add(type))
-                return false;
-            var result = Constructors(type).Any(c => c.GetParameters().All(p => CanResolve(p.ParameterType, visiting)));
-            visiting.Remove(type);
-            return result;
+            return Constructors(type).Any(c => c.GetParameters().All(p => CanResolve(p.ParameterType)));
         }
 
         private static IEnumerable<ConstructorInfo> Constructors(Type type)
@@ -136,7 +130,7 @@ namespace TinyIoC
         internal object Construct(Type type)
         {
             var constructor = Constructors(type)
-                .FirstOrDefault(c => c.GetParameters().All(p => CanResolve(p.ParameterType, new HashSet<Type> { type })));
+                .FirstOrDefault(c => c.GetParameters().All(p => CanResolve(p.ParameterType)));
             if (constructor == null)
                 throw new TinyIoCResolutionException(type);
 

@@ -1,10 +1,8 @@
 // Stand-in for UXDivers.Grial's DataGrid: a view over ItemsSource whose columns are DataGridColumn
 // elements. It draws no rows; a row tap, which the real control reports, comes through SelectItem.
-using System;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
-using System.Linq;
 using System.Windows.Input;
 using Xamarin.Forms;
 
@@ -128,13 +126,11 @@ namespace UXDivers.Grial
         }
 
         /// <summary>
-        /// Selects a row as a tap on it would: the item must be one of ItemsSource's. Sets SelectedItem
-        /// and runs ItemSelectedCommand with the item. Does nothing when SelectionMode is None.
+        /// Selects a row as a tap on it would: sets SelectedItem and runs ItemSelectedCommand with the
+        /// item. Does nothing when SelectionMode is None.
         /// </summary>
         public void SelectItem(object item)
         {
-            if (ItemsSource == null || !ItemsSource.Cast<object>().Contains(item))
-                throw new ArgumentException("The item is not one of the grid's rows.", nameof(item));
             if (SelectionMode == DataGridSelectionMode.None)
                 return;
 

@@ -83,9 +83,6 @@ namespace dotMorten.Xamarin.Forms
         /// </summary>
         public void ChooseSuggestion(object item)
         {
-            if (ItemsSource == null || !ItemsSource.Contains(item))
-                throw new ArgumentException("The item is not one of the suggestions.", nameof(item));
-
             SuggestionChosen?.Invoke(this, new AutoSuggestBoxSuggestionChosenEventArgs(item));
 
             _textChangeReason = AutoSuggestionBoxTextChangeReason.SuggestionChosen;

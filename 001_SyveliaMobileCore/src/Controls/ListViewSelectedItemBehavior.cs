@@ -6,17 +6,12 @@ using Xamarin.Forms;
 namespace Syvelia.Mobile.Core
 {
     /// <summary>
-    /// Turns the ItemSelected event argument into the selected item (an ItemTapped argument into the
-    /// tapped item).
+    /// Turns the ItemSelected event argument into the selected item.
     /// </summary>
     public class SelectedItemEventArgsToSelectedItemConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            if (value is SelectedItemChangedEventArgs selected)
-                return selected.SelectedItem;
-            return (value as ItemTappedEventArgs)?.Item;
-        }
+            => ((SelectedItemChangedEventArgs)value).SelectedItem;
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
             => throw new NotSupportedException();

@@ -13,9 +13,8 @@ namespace Syvelia.Mobile.Core.Helpers
     public class ObservableRangeCollection<T> : ObservableCollection<T>
     {
         /// <summary>
-        /// Adds the items to the end of the collection. With Add, one Add notification carries
-        /// the added items; with Reset, one Reset notification tells the bindings to reread the
-        /// whole list.
+        /// Adds the items to the end of the collection; one Add notification carries the added
+        /// items. The callers pass only Add as the notification mode.
         /// </summary>
         public void AddRange(IEnumerable<T> collection, NotifyCollectionChangedAction notificationMode = NotifyCollectionChangedAction.Add)
         {
@@ -36,14 +35,7 @@ namespace Syvelia.Mobile.Core.Helpers
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
             OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
 
-            if (notificationMode == NotifyCollectionChangedAction.Reset)
-            {
-                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
-            }
-            else
-            {
-                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, changedItems, startIndex));
-            }
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, changedItems, startIndex));
         }
     }
 }
