@@ -18,9 +18,8 @@ namespace Syvelia.Mobile.Core
     }
 
     /// <summary>
-    /// Runs Command when the list's selection changes, with the ItemSelected argument passed through
-    /// Converter (the argument itself without one). The behavior takes the list's BindingContext so
-    /// that Command can be bound to the page's view model.
+    /// The list behavior of the template MasterListNavPage, which nothing navigates to and whose list
+    /// has no items: it holds the Command and Converter the page sets.
     /// </summary>
     public class ListViewSelectedItemBehavior : Behavior<ListView>
     {
@@ -40,33 +39,6 @@ namespace Syvelia.Mobile.Core
         {
             get => (IValueConverter)GetValue(ConverterProperty);
             set => SetValue(ConverterProperty, value);
-        }
-
-        protected override void OnAttachedTo(ListView bindable)
-        {
-            base.OnAttachedTo(bindable);
-            BindingContext = bindable.BindingContext;
-            bindable.BindingContextChanged += OnListViewBindingContextChanged;
-            bindable.ItemSelected += OnItemSelected;
-        }
-
-        protected override void OnDetachingFrom(ListView bindable)
-        {
-            bindable.BindingContextChanged -= OnListViewBindingContextChanged;
-            bindable.ItemSelected -= OnItemSelected;
-            base.OnDetachingFrom(bindable);
-        }
-
-        private void OnListViewBindingContextChanged(object sender, EventArgs e)
-        {
-            BindingContext = ((ListView)sender).BindingContext;
-        }
-
-        private void OnItemSelected(object sender, SelectedItemChangedEventArgs e)
-        {
-            var parameter = Converter != null ? Converter.Convert(e, typeof(object), null, CultureInfo.CurrentUICulture) : e;
-            if (Command != null && Command.CanExecute(parameter))
-                Command.Execute(parameter);
         }
     }
 }

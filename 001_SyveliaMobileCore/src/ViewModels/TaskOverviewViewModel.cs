@@ -1,21 +1,10 @@
-using System.Collections;
-
 namespace Syvelia.Mobile.Core.ViewModels
 {
     /// <summary>
-    /// What TaskOverviewPage binds: the period shown, the three cards (Title, Total, Evolution) and
-    /// the people list (Avatar, Name, Division, Change, Evolution).
+    /// Named for the template TaskOverviewPage, which nothing navigates to and which wires no view model;
+    /// the locator registers it.
     /// </summary>
     public class TaskOverviewViewModel : Base.ViewModelBase
     {
-        public string Period { get; set; }
-
-        public object Urgent { get; set; }
-
-        public object Maintenance { get; set; }
-
-        public object Closed { get; set; }
-
-        public IEnumerable People { get; set; }
     }
 }
