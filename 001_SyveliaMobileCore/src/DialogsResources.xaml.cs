@@ -3,6 +3,7 @@ using Xamarin.Forms.Xaml;
 
 namespace Syvelia.Mobile.Core
 {
+        [XamlFilePath("Controls\\Popups\\Resources\\DialogsResources.xaml")]
     public partial class DialogsResources : ResourceDictionary
     {
         /// <summary>

@@ -1,7 +1,9 @@
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace Syvelia.Mobile.Core.Views
 {
+	[XamlFilePath("Views\\VehicleSearchPage.xaml")]
 	public partial class VehicleSearchPage : ContentPage
 	{
 		/// <summary>
