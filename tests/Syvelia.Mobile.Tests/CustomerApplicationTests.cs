@@ -126,7 +126,7 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal("Applicant Logistics", app.Get(() => vm.Application.RegisteredCompanyName));
             app.Tap(vm.BasicDetailCommand);
             Assert.Contains("Director name can't be empty.", await app.DialogAsync());
-            await BusinessStepsAsync(app, vm);
+            Assert.True(await BusinessStepsAsync(app, vm));
 
             app.Restart();
             vm = await ApplicationAsync(app);
@@ -144,7 +144,7 @@ namespace Syvelia.Mobile.Tests
             using var app = AppSession.Start();
             var vm = await ApplicationAsync(app);
             app.Tap(vm.BusinessOrPersonalCommand);
-            await Assert.ThrowsAnyAsync<Xunit.Sdk.XunitException>(() => BusinessStepsAsync(app, vm, field));
+            Assert.False(await BusinessStepsAsync(app, vm, field));
             Assert.Equal(message, await app.DialogAsync());
         }
 
@@ -155,13 +155,13 @@ namespace Syvelia.Mobile.Tests
             var vm = await ApplicationAsync(app);
             app.Tap(vm.PersonalApplicationCommand);
             Assert.Equal(("Basic Details", "Step 1 of 3"), app.Get(() => (vm.StepText, vm.StepSubText)));
-            await StepAsync(app, vm, vm.BasicDetailCommand, "Address");
+            Assert.True(await StepAsync(app, vm, vm.BasicDetailCommand, "Address"));
             app.Do(() => FillPostal(vm));
-            await StepAsync(app, vm, vm.BankingDetailCommand, "Document Upload");
+            Assert.True(await StepAsync(app, vm, vm.BankingDetailCommand, "Document Upload"));
             Assert.False(app.Get(() => vm.IsVisibleCK12Upload));
             await UploadAsync(app, vm, "FICACAPTURE");
             await UploadAsync(app, vm, "DIRIDCAPTURE");
-            await StepAsync(app, vm, vm.CompleteCommand, "Application Complete");
+            Assert.True(await StepAsync(app, vm, vm.CompleteCommand, "Application Complete"));
             Assert.Equal((1, 2), app.Backend(s => { var a = s.Applications.Single(x => x.CompanyName == "Applicant Logistics"); return ((int)a.ApplicationType, a.StatusId); }));
         }
 
@@ -171,7 +171,7 @@ namespace Syvelia.Mobile.Tests
             using var app = AppSession.Start();
             var vm = await ApplicationAsync(app);
             app.Tap(vm.BusinessOrPersonalCommand);
-            await BusinessStepsAsync(app, vm);
+            Assert.True(await BusinessStepsAsync(app, vm));
             app.Tap(vm.CompleteCommand);
             Assert.Equal("Please upload Company registration document.\nPlease upload FICA document.\nPlease upload Director ID document.\n", await app.DialogAsync());
 
@@ -182,7 +182,7 @@ namespace Syvelia.Mobile.Tests
                 await UploadAsync(app, vm, source);
             Assert.Equal(new[] { 3, 3, 13, 13, 14, 14 }, app.Backend(s => s.Docs.Select(d => d.DocumentType).ToArray()));
 
-            await StepAsync(app, vm, vm.CompleteCommand, "Application Complete");
+            Assert.True(await StepAsync(app, vm, vm.CompleteCommand, "Application Complete"));
             Assert.Contains(app.Sent, m => m.Contains("Customer application submitted"));
         }
 
@@ -202,10 +202,6 @@ namespace Syvelia.Mobile.Tests
             Assert.Null(await SecureStorage.GetAsync("username"));
         }
 
-        /// <summary>
-        /// Fills the business steps after basic detail (director given), leaving the field named blank, and steps on
-        /// to document upload; a step that does not move on fails.
-        /// </summary>
         /// <summary>Login page → Start application → the registration step.</summary>
         static async Task<CustomerApplicationViewModel> RegistrationAsync(AppSession app)
         {
@@ -216,31 +212,38 @@ namespace Syvelia.Mobile.Tests
             return vm;
         }
 
-        static async Task BusinessStepsAsync(AppSession app, CustomerApplicationViewModel vm, string blank = null)
+        /// <summary>
+        /// Fills the business steps after basic detail (director given), leaving the field named blank, and steps on
+        /// to document upload; returns whether it got there (it stops at a step that does not move on).
+        /// </summary>
+        static async Task<bool> BusinessStepsAsync(AppSession app, CustomerApplicationViewModel vm, string blank = null)
         {
             app.Do(() => { vm.Application.DirectorName = "Amy Applicant"; vm.Application.DirectorID = "8001015009087"; });
-            await StepAsync(app, vm, vm.BasicDetailCommand, "Address", blank);
+            if (!await StepAsync(app, vm, vm.BasicDetailCommand, "Address", blank))
+                return false;
             app.Do(() =>
             {
                 var a = vm.Application;
                 FillPostal(vm);
                 (a.HeadOfficePostalStreetAddress, a.HeadOfficePostalCityAddress, a.HeadOfficePostalProvinceAddress, a.HeadOfficePostalPostalCodeAddress) = ("1 Head Street", "Pretoria", "Gauteng", "0001");
             });
-            await StepAsync(app, vm, vm.BankingDetailCommand, "Banking", blank);
+            if (!await StepAsync(app, vm, vm.BankingDetailCommand, "Banking", blank))
+                return false;
             app.Do(() =>
             {
                 var a = vm.Application;
                 (a.BankName, a.BankAccountName, a.BankAccountNumber, a.BranchCode) = ("First Bank", "Applicant Logistics", "62000000001", "250655");
                 a.SelectedAccountType = a.AccountTypes.First(t => t.AccountTypeName == "Savings");
             });
-            await StepAsync(app, vm, vm.ContactOrDocumentUploadDetailCommand, "Contact Details", blank);
+            if (!await StepAsync(app, vm, vm.ContactOrDocumentUploadDetailCommand, "Contact Details", blank))
+                return false;
             app.Do(() =>
             {
                 var a = vm.Application;
                 (a.AccountsFirstName, a.AccountsLastName, a.AccountsEmail, a.AccountsContact) = ("Ann", "Counts", "ann@applog.example.com", "0820000001");
                 (a.OpsFirstName, a.OpsLastName, a.OpsEmail, a.OpsContact) = ("Otto", "Ops", "otto@applog.example.com", "0820000002");
             });
-            await StepAsync(app, vm, vm.DocumentUploadCommand, "Document Upload", blank);
+            return await StepAsync(app, vm, vm.DocumentUploadCommand, "Document Upload", blank);
         }
 
         /// <summary>Taps a document's Choose File or Take Photo button and waits for the backend to hold it.</summary>
@@ -266,14 +269,14 @@ namespace Syvelia.Mobile.Tests
             return vm;
         }
 
-        /// <summary>Taps a step's Next (first blanking the field named, if any) and waits for the next step, failing on a dialog.</summary>
-        static async Task StepAsync(AppSession app, CustomerApplicationViewModel vm, System.Windows.Input.ICommand next, string stepText, string blank = null)
+        /// <summary>Taps a step's Next (first blanking the field named, if any) and waits for the next step or a dialog; returns whether it moved on.</summary>
+        static async Task<bool> StepAsync(AppSession app, CustomerApplicationViewModel vm, System.Windows.Input.ICommand next, string stepText, string blank = null)
         {
             if (blank != null)
                 app.Do(() => typeof(CustomerApplicationModel).GetProperty(blank).SetValue(vm.Application, ""));
             app.Tap(next);
             await app.UntilAsync(() => vm.StepText == stepText && !vm.IsBusy || Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count > 0, stepText);
-            Assert.Equal(stepText, app.Get(() => vm.StepText));
+            return app.Get(() => vm.StepText) == stepText;
         }
 
         /// <summary>The last one-time PIN the backend sent to that address.</summary>

@@ -150,7 +150,6 @@ namespace Syvelia.Mobile.Tests
             issue.IssueOrder.AttendantPinProxy = attendantPin;
         });
 
-        /// <summary>Logs in, opens Order History and taps the order; returns the history view model.</summary>
         // Capturing a voucher from the issue page on a listed device: back from the camera page, its button shows.
         [Fact]
         public async Task ListedDeviceCapturesVoucherForTheIssue()
@@ -167,6 +166,7 @@ namespace Syvelia.Mobile.Tests
             await app.UntilAsync(() => issue.VoucherCount == 1 && issue.IsVisibleViewVoucher, "voucher counted");
         }
 
+        /// <summary>Logs in, opens Order History and taps the order; returns the history view model.</summary>
         static async Task<OrderSearchViewModel> SelectOrderAsync(AppSession app, string user, string orderNumber)
         {
             await app.LoginAsync(user);

@@ -113,24 +113,6 @@ namespace Syvelia.Mobile.Tests
         }
 
         [Fact]
-        public async Task ListedDeviceCapturesVoucherOnCameraPage()
-        {
-            using var app = AppSession.Start();
-            var vm = await OpenAsync(app, "attendant", "PO-6990");
-            app.Host.DeviceModel = "AGS2-L09";
-            app.Tap(vm.CaptureVoucherCommand);
-            var camera = await app.ShownAsync<CameraPage, CameraViewModel>();
-            app.Do(() => CameraPage.OnPhotoCaptured(new byte[] { 1, 2, 3 }));   // as the native renderer does
-            Assert.True(app.Get(() => camera.VoucherIsVisible && camera.UploadIsVisible));
-            app.Tap(camera.UploadVoucherCommand);
-            Assert.Equal("Successfully uploaded voucher.", await app.DialogAsync());
-            await app.PageAsync<OrderDetailsPage>();
-            var id = app.Get(() => vm.OrderDetail.Id);
-            Assert.Equal(new byte[] { 1, 2, 3 }, app.Backend(s => s.Files[s.Docs.Single(d => d.OrderId == id).Key].Data));
-            await app.UntilAsync(() => vm.VoucherCount == 1 && vm.IsVisibleViewVoucher, "voucher counted");
-        }
-
-        [Fact]
         public async Task StoredPdfVoucherIsDownloadedIntoThePdfViewer()
         {
             using var app = AppSession.Start();

@@ -54,27 +54,24 @@ namespace Syvelia.Mobile.Tests
         });
 
         [Theory]
-        [InlineData("customer", 6)]
-        [InlineData("depot.manager", 4)]
-        public async Task DashboardTilesCountOrdersPerStatusAndTileOpensThatStatus(string user, int tiles)
+        // The seeded orders of customer 1 (the customer's) and of depot 1 (the depot manager's).
+        [InlineData("customer", "PENDING:2 EXPIRED:1 APPROVED:4 ISSUED:3 ISSUEDAWAITINGAPPROVAL:1 ISSUEDDEPOTREJECTED:1", "PO-6999 PO-7002 PO-7003 PO-7005")]
+        [InlineData("depot.manager", "APPROVED:3 ISSUED:3 ISSUEDAWAITINGAPPROVAL:1 ISSUEDDEPOTREJECTED:1", "PO-7002 PO-7003 PO-7005")]
+        public async Task DashboardTilesCountOrdersPerStatusAndTileOpensThatStatus(string user, string tiles, string approvedOrders)
         {
             using var app = AppSession.Start();
             await LoginAsync(app, user);
             var dashboard = await app.ShownAsync<DashboardPage, DashboardViewModel>();
             await app.UntilAsync(() => dashboard.Samples.Count > 0, "tiles");
 
-            var shown = app.Get(() => dashboard.Samples.ToDictionary(t => t.Id, t => t.Name));
-            var held = app.Backend(s => s.Visible(s.Users.Single(u => u.UserName == user)).ToList());
-            Assert.Equal(tiles, shown.Count);
-            foreach (var tile in shown)
-                Assert.Equal(held.Count(o => o.StatusId == (int)tile.Key).ToString(), tile.Value);
+            Assert.Equal(tiles, app.Get(() => string.Join(" ", dashboard.Samples.Select(t => t.Id + ":" + t.Name))));
 
             var approved = app.Get(() => dashboard.Samples.Single(t => t.Id == OrderStatus.APPROVED));
             app.Do(() => dashboard.SelectedSample = approved);
             var search = await app.ShownAsync<OrderSearchPage, OrderSearchViewModel>();
             await app.UntilAsync(() => search.AllOrders.Count > 0 && !search.IsBusy, "approved orders");
             Assert.Equal(2, app.Get(() => search.SelectedStatus.Id));
-            Assert.Equal(held.Where(o => o.StatusId == 2).Select(o => o.OrderNumber).OrderBy(n => n), Numbers(app, search).OrderBy(n => n));
+            Assert.Equal(approvedOrders, string.Join(" ", Numbers(app, search).OrderBy(n => n)));
         }
 
         [Fact]
@@ -220,7 +217,7 @@ namespace Syvelia.Mobile.Tests
                     Assert.Equal(id, app.Get(() => place.OrderToReplace.Id));
                     break;
             }
-            Assert.Equal(4, app.Host.PagesShown.Count);
+            Assert.IsType(page, app.Shown);
         }
 
         static async Task<ZXingScannerView> ScannerAsync(AppSession app, string user)

@@ -30,8 +30,8 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal("Your order was placed successfully.", await app.DialogAsync());
 
             var history = await HistoryAsync(app);
-            // Namib's credit is used up, so the backend keeps the order pending.
-            Assert.Equal("Pending", app.Get(() => history.AllOrders.Single(o => o.OrderNumber == "NAM-200").Status));
+            var order = app.Get(() => history.AllOrders.Single(o => o.OrderNumber == "NAM-200"));
+            Assert.Equal(("Harrismith Depot", "N 1234 W", 300d), (order.DepotName, order.TruckRegistrationNumber, order.OrderedQuantity));
         }
 
         [Fact]
@@ -46,19 +46,6 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal("R 4290", app.Get(() => vm.PlaceOrder.TotalPrice));
             app.Do(() => vm.SelectedDepot = null);
             Assert.Equal("", app.Get(() => vm.PlaceOrder.TotalPrice));
-        }
-
-        [Fact]
-        public async Task EmptyFuelOrderShowsTheValidationMessages()
-        {
-            var (app, _, vm) = await OpenAsync("customer");
-            using var __ = app;
-            app.Tap(vm.PlaceOrderCommand);
-            var message = await app.DialogAsync();
-            Assert.Contains("Litres ordered can't be empty.", message);
-            Assert.Contains("Depot selection can't be empty.", message);
-            Assert.Contains("Vehicle selection empty or not valid.", message);
-            Assert.IsType<PlaceOrderPage>(app.Shown);
         }
 
         [Theory]

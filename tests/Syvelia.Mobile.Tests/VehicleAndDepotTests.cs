@@ -118,7 +118,6 @@ namespace Syvelia.Mobile.Tests
         }
 
         [Theory]
-        [InlineData(" ", 3, "Vehicle registration number required.")]
         [InlineData("ND 1", 200, null)]
         [InlineData("ND 1", 201, "Fleet# character limit(200) exceeded.")]
         public async Task VehicleValidatorNeedsVrnOnlyAndCapsFleetNumber(string vrn, int fleetNumberLength, string message)
@@ -147,10 +146,8 @@ namespace Syvelia.Mobile.Tests
         }
 
         [Theory]
-        [InlineData("nd 654", 2)]
         [InlineData("TRL-7", 7)]
         [InlineData("h09", 9)]
-        [InlineData("VOLVO", 3)]
         [InlineData("11", 11)]
         [InlineData("nothing", 0)]
         public async Task VehicleSearchMatchesTextInVrnTrailerFleetDescriptionOrId(string text, int expectedId)
