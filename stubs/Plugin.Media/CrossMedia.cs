@@ -1,6 +1,5 @@
 // Stand-in for Plugin.Media (CrossMedia), which no registry here serves.
-// The camera and the gallery are devices: their image comes from the host (MediaImplementation's
-// CameraImage and GalleryImage), a blank placeholder PNG by default.
+// The camera and the gallery are devices: each gives a blank placeholder PNG, saved under the host's RootFolder.
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -21,13 +20,6 @@ namespace Plugin.Media
         /// <summary>Folder under which taken photos are saved (the temp folder's PluginMedia unless set).</summary>
         public string RootFolder { get; set; } = Path.Combine(Path.GetTempPath(), "PluginMedia");
 
-        /// <summary>Bytes of the photo the camera takes; null from it means the user cancelled.</summary>
-        public Func<byte[]> CameraImage { get; set; } = PlaceholderImage.Png;
-
-        /// <summary>Path of the photo picked from the gallery; null from it means the user cancelled.
-        /// Unset, a placeholder PNG is written under RootFolder and picked.</summary>
-        public Func<string> GalleryImage { get; set; }
-
         public bool IsCameraAvailable => true;
 
         public bool IsTakePhotoSupported => true;
@@ -39,33 +31,19 @@ namespace Plugin.Media
 
         public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options)
         {
-            var image = CameraImage?.Invoke();
-            if (image == null)
-                return Task.FromResult<MediaFile>(null);
-
             var folder = Path.Combine(RootFolder, options?.Directory ?? string.Empty);
             var name = string.IsNullOrEmpty(options?.Name) ? "IMG_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg" : options.Name;
             Directory.CreateDirectory(folder);
             var path = Path.Combine(folder, name);
-            File.WriteAllBytes(path, image);
+            File.WriteAllBytes(path, PlaceholderImage.Png());
             return Task.FromResult(Open(path));
         }
 
         public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null)
         {
-            string path;
-            if (GalleryImage != null)
-            {
-                path = GalleryImage();
-                if (path == null)
-                    return Task.FromResult<MediaFile>(null);
-            }
-            else
-            {
-                Directory.CreateDirectory(RootFolder);
-                path = Path.Combine(RootFolder, "gallery_placeholder.png");
-                File.WriteAllBytes(path, PlaceholderImage.Png());
-            }
+            Directory.CreateDirectory(RootFolder);
+            var path = Path.Combine(RootFolder, "gallery_placeholder.png");
+            File.WriteAllBytes(path, PlaceholderImage.Png());
             return Task.FromResult(Open(path));
         }
 

@@ -26,7 +26,6 @@ namespace Syvelia.Mobile.Host
         readonly MainThreadLoop _loop = new MainThreadLoop();
         readonly TextWriter _output;
         readonly TaskCompletionSource<bool> _stopRequested = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
-        readonly List<Page> _pagesShown = new List<Page>();
         readonly List<Exception> _errors = new List<Exception>();
         PageTracker _tracker;
 
@@ -49,12 +48,6 @@ namespace Syvelia.Mobile.Host
         /// <summary>The page on top: the top popup, else the top modal page, else the detail's top page.</summary>
         public Page CurrentPage => Invoke(() => _tracker.CurrentPage);
 
-        /// <summary>Every page printed as shown, in order.</summary>
-        public IReadOnlyList<Page> PagesShown
-        {
-            get { lock (_pagesShown) return _pagesShown.ToArray(); }
-        }
-
         /// <summary>Raised on the main thread when a page is shown.</summary>
         public event Action<Page> PageShown;
 
@@ -67,7 +60,7 @@ namespace Syvelia.Mobile.Host
         /// <summary>Completes when the app asks to quit.</summary>
         public Task StopRequested => _stopRequested.Task;
 
-        /// <summary>The camera and gallery: set their CameraImage / GalleryImage to give the app a photo.</summary>
+        /// <summary>The camera and gallery.</summary>
         public MediaImplementation Media => CrossMedia.Current as MediaImplementation;
 
         /// <summary>The file the file picker gives next; null when the user cancels.</summary>
@@ -165,8 +158,6 @@ namespace Syvelia.Mobile.Host
 
         void OnPageShown(Page page)
         {
-            lock (_pagesShown)
-                _pagesShown.Add(page);
             PageShown?.Invoke(page);
         }
 

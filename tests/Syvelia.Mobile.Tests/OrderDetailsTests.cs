@@ -54,6 +54,10 @@ namespace Syvelia.Mobile.Tests
             Assert.Contains("ORDER NUMBER:PO-7002", shared);
             Assert.Contains("VEHICLE:ND 654-321", shared);
             Assert.Contains("ORDERED LITRES:500", shared);
+
+            var help = app.Get(() => app.Shown.ToolbarItems.Single());
+            app.Tap(help.Command, help.CommandParameter);
+            Assert.Contains("open: https://www.youtube.com/", app.Output.ToString());
         }
 
         [Fact]

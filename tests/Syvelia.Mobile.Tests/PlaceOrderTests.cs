@@ -18,6 +18,9 @@ namespace Syvelia.Mobile.Tests
         {
             var (app, page, vm) = await OpenAsync("foreign");
             using var _ = app;
+            var help = app.Get(() => page.ToolbarItems.Single());
+            app.Tap(help.Command, help.CommandParameter);
+            Assert.Contains("open: https://www.youtube.com/", app.Output.ToString());
             Assert.Equal(1, app.Get(() => vm.CustomerDepotPrices.Count));
             app.Do(() =>
             {

@@ -212,7 +212,9 @@ namespace Syvelia.Mobile.Tests
             app.Tap(vm.PhoneDepotCommand);
             Assert.Contains("open: tel:0580000102", app.Output.ToString());
             app.Tap(vm.ShareDepotInfoCommand);
-            Assert.Contains("CONTACT NUMBER:0580000102", app.Output.ToString().Split("share: text ")[1]);
+            var shared = app.Output.ToString().Split("share: text ")[1];
+            Assert.Contains("CONTACT NUMBER:0580000102", shared);
+            Assert.Contains("ADDRESS:N3 Truck Stop, Harrismith, Free State, 9880\n", shared);
         }
 
         [Fact]
