@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Rg.Plugins.Popup.Services;
 using Syvelia.Mobile.Core;
+using Syvelia.Mobile.Core.Services;
 using Syvelia.Mobile.Core.ViewModels;
 using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Views;
@@ -124,6 +125,17 @@ namespace Syvelia.Mobile.Tests
             });
             Tap(login.LoginCommand);
         }
+
+        /// <summary>
+        /// Waits for a customer's login preload to fill the caches (drivers come last), as a user lets it run before
+        /// logging out or letting the session expire: a call still running then ends in a 401.
+        /// </summary>
+        public Task PreloadedAsync() => UntilAsync(() =>
+        {
+            var cache = ViewModelLocator.Resolve<CacheService>();
+            return cache.GetVehiclesAsync.Count > 0 && cache.ApiDepotGetDepotsForCustomerGetAsync.Count > 0
+                && cache.GetCustomerDepots2Async.Count > 0 && cache.DriversAttendantsAsync.Drivers.Count > 0;
+        }, "the caches filled");
 
         /// <summary>Taps the side menu's entry of that name.</summary>
         public void Menu(string name)

@@ -54,12 +54,7 @@ namespace Syvelia.Mobile.Tests
             using var app = AppSession.Start();
             await app.LoginAsync("customer");
             await app.PageAsync<DashboardPage>();
-            await app.UntilAsync(() =>
-            {
-                var cache = ViewModelLocator.Resolve<CacheService>();
-                return cache.GetVehiclesAsync.Count > 0 && cache.ApiDepotGetDepotsForCustomerGetAsync.Count > 0
-                    && cache.GetCustomerDepots2Async.Count > 0 && cache.DriversAttendantsAsync.Drivers.Count > 0;
-            }, "the caches filled");
+            await app.PreloadedAsync();
         }
 
         [Theory]
@@ -97,6 +92,7 @@ namespace Syvelia.Mobile.Tests
             app.Do(() => login.AutoLogin = true);
             await app.LoginAsync("customer");
             await app.PageAsync<DashboardPage>();
+            await app.PreloadedAsync();
             app.Menu("Logout");
             await app.PageAsync<LoginPage>();
             Assert.Null(await SecureStorage.GetAsync("username"));
@@ -189,6 +185,7 @@ namespace Syvelia.Mobile.Tests
             await app.LoginAsync("customer");
             var dashboard = await app.ShownAsync<DashboardPage, DashboardViewModel>();
             await app.UntilAsync(() => dashboard.Samples.Count > 0, "the order counts");
+            await app.PreloadedAsync();
             var ec = ViewModelLocator.Resolve<ExcecutionContext>();
             app.Do(() => ec.AuthToken = "expired");
             await app.Host.RunOnMainThread(() => dashboard.OnApearingAsync());
