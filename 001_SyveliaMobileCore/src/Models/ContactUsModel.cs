@@ -27,7 +27,7 @@ namespace Syvelia.Mobile.Core.Models
             set
             {
                 if (_email == value) return;
-                _email = value.Trim();
+                _email = value?.Trim();
                 RaisePropertyChanged(() => Email);
             }
         }
