@@ -543,7 +543,7 @@ namespace Syvelia.Mobile.Core.Models
                 {
                     return;
                 }
-                _postalPostalCodeAddress = value.Replace("_", "").Replace(".", "") ;
+                _postalPostalCodeAddress = value?.Replace("_", "").Replace(".", "") ;
                 RaisePropertyChanged(() => PostalPostalCodeAddress);
             }
         }
@@ -643,7 +643,7 @@ namespace Syvelia.Mobile.Core.Models
                 {
                     return;
                 }
-                _headOfficepostalPostalCodeAddress = value.Replace("_", "").Replace(".", "");
+                _headOfficepostalPostalCodeAddress = value?.Replace("_", "").Replace(".", "");
                 RaisePropertyChanged(() => HeadOfficePostalPostalCodeAddress);
             }
         }
@@ -806,8 +806,8 @@ namespace Syvelia.Mobile.Core.Models
                 {
                     return;
                 }
-                // Removes spaces; a null value throws.
-                _opsEmail = value.Replace(" ", "");
+                // Removes spaces; a null value is stored as null.
+                _opsEmail = value?.Replace(" ", "");
                 RaisePropertyChanged(() => OpsEmail);
             }
         }
@@ -825,8 +825,8 @@ namespace Syvelia.Mobile.Core.Models
                 {
                     return;
                 }
-                // Only dots are removed; a null value throws.
-                _opsContact = value.Replace(".", "");
+                // Only dots are removed; a null value is stored as null.
+                _opsContact = value?.Replace(".", "");
                 RaisePropertyChanged(() => OpsContact);
             }
         }
