@@ -139,12 +139,12 @@ namespace Syvelia.Mobile.Core.Models
         [Description("Replace Order")]
         REPLACEORDER = 10,
         /// <summary>
-        /// This status shares the "Replace Order" description with REPLACEORDER, so a description
-        /// lookup cannot tell them apart.
+        /// This status has its own description, distinct from REPLACEORDER, so a description
+        /// lookup can tell them apart.
         /// </summary>
-        [Description("Replace Order")]
+        [Description("Issued Awaiting Approval")]
         ISSUEDAWAITINGAPPROVAL = 11,
-        [Description("Replace Order")]
+        [Description("Issued Depot Rejected")]
         ISSUEDDEPOTREJECTED = 12
     }
 
