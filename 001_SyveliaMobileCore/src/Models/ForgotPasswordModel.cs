@@ -31,7 +31,7 @@ namespace Syvelia.Mobile.Core.Models
                 {
                     return;
                 }
-                _email = value.Trim();
+                _email = value?.Trim();
                 RaisePropertyChanged(() => Email);
             }
         }
