@@ -257,10 +257,10 @@ namespace Syvelia.Mobile.Core.Models
             {
                 // The meter difference is worked out in int before the cast. In an unchecked
                 // context it wraps if it leaves the int range.
-                varCom = (double)LitresIssued - (double)(ClosingLiters - OpeningLiters);
+                decimal diff = (decimal)LitresIssued.Value - (decimal)(ClosingLiters - OpeningLiters).Value;
 
                 // Truncate cuts toward zero, so -0.567 becomes -0.56, not -0.57.
-                varCom = Math.Truncate(varCom * 100) / 100;
+                varCom = (double)(Math.Truncate(diff * 100) / 100);
             }
             IssueVariance = varCom;
             return varCom;
