@@ -28,9 +28,9 @@ namespace Syvelia.Mobile.Core.Models
             set
             {
                 if (_otp == value) return;
-                // Value must not be null. Each pair of spaces is removed but a lone space stays:
-                // "12  34" becomes "1234", while "12 34" is kept.
-                _otp = value.Replace("  ", "");
+                // Value must not be null. Every space is removed:
+                // "12  34" and "12 34" both become "1234".
+                _otp = value.Replace(" ", "");
                 RaisePropertyChanged(() => OTP);
             }
         }
