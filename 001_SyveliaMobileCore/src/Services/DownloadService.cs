@@ -36,8 +36,7 @@ namespace Syvelia.Mobile.Core.Services
                 var filePath = Path.Combine(root, fileName);
 
                 byte[] bytes = Convert.FromBase64String(base64File);
-                // OpenOrCreate does not truncate. Writing fewer bytes than an existing file holds
-                // leaves its old tail in place.
+                // Opening for write replaces an existing file, so none of its old bytes remain.
                 using (var fileStream = OpenStream(filePath))
                 {
                     await fileStream.WriteAsync(bytes, 0, bytes.Length);
@@ -146,7 +145,7 @@ namespace Syvelia.Mobile.Core.Services
         /// </summary>
         private Stream OpenStream(string path, FileAccess access = FileAccess.Write)
         {
-            return new FileStream(path, FileMode.OpenOrCreate, access, FileShare.Read, bufferSize);
+            return new FileStream(path, access == FileAccess.Write ? FileMode.Create : FileMode.OpenOrCreate, access, FileShare.Read, bufferSize);
         }
     }
 }
