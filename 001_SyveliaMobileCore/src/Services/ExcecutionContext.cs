@@ -198,14 +198,14 @@ namespace Syvelia.Mobile.Core.Services
 
         public bool IsDriver
         {
-            // Unlike IsCustomer, this reads UserTypeCategoriesResponse without a null fallback.
-            get => (TypeOfUser == UserType.CUSTOMER && UserProfile.UserTypeCategoriesResponse.Id == 11);
+            // Like IsCustomer, a missing UserTypeCategoriesResponse is treated as no category.
+            get => (TypeOfUser == UserType.CUSTOMER && UserProfile.UserTypeCategoriesResponse?.Id == 11);
         }
 
         /// <summary>
         /// This does not check TypeOfUser; only category id 8 is tested.
         /// </summary>
-        public bool IsAttendant => (UserProfile.UserTypeCategoriesResponse.Id == 8);
+        public bool IsAttendant => (UserProfile.UserTypeCategoriesResponse?.Id == 8);
 
         public bool UserHasSystemFunction(SystemFunctions systemFunction)
         {
