@@ -255,10 +255,10 @@ namespace Syvelia.Mobile.Core.Services
 
           
                 if (file == null) return null;
-                // The image root is stored only once: the first returned path with this file name
+                // The image root is stored only once: the first camera path with this file name
                 // removed, so ".../SYVELIA/APPLICATION_ID_3F2A9C1B.jpg" becomes ".../SYVELIA/".
                 // Later calls leave it unchanged.
-                if (Preferences.Get("voucher_images_root",string.Empty) == string.Empty)
+                if (mode == MediaMode.CAMERA_UPLOAD && Preferences.Get("voucher_images_root",string.Empty) == string.Empty)
                 {
                     Preferences.Set("voucher_images_root", file.Path.Replace(fileName,string.Empty));
                 }
