@@ -752,9 +752,9 @@ namespace Syvelia.Mobile.Core.Services
                 // Null here means the user cancelled, or the mode was neither camera nor gallery.
                 if (filePath == null) return null;
 
-                // The folder is stored only once, the first time. It is worked out by taking the
-                // file name out of the saved photo path.
-                if (Preferences.Get("voucher_images_root", string.Empty) == string.Empty)
+                // The folder is stored only once, from the first camera photo. It is worked out by
+                // taking the file name out of the saved photo path.
+                if (mode == MediaMode.CAMERA_UPLOAD && Preferences.Get("voucher_images_root", string.Empty) == string.Empty)
                 {
                     Preferences.Set("voucher_images_root", filePath.Path.Replace(fileName, string.Empty));
                 }
@@ -783,6 +783,7 @@ namespace Syvelia.Mobile.Core.Services
                 // the stream.
                 MemoryStream memStream = new MemoryStream();
                 filePath.GetStream().CopyTo(memStream);
+                memStream.Position = 0;
 
                 return memStream;
             }
