@@ -184,7 +184,8 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
                              (exc is ServiceException &&
                              ((ServiceException)exc).Action == ServiceExceptionActions.SHOW_ERROR))
                 {
-                    await ShowSimpleDialog(NotificationType.Error, exc.Message, "Error");
+                    var shown = exc.InnerException is ServiceException inner && inner.Action == ServiceExceptionActions.SHOW_ERROR ? inner : exc;
+                    await ShowSimpleDialog(NotificationType.Error, shown.Message, "Error");
                     return false;
                 }
                 else if (exc is ServiceException && ((ServiceException)exc).Action != ServiceExceptionActions.SUPPRESS_ERROR)
