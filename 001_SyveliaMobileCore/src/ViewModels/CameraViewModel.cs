@@ -139,7 +139,7 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                 var voucher = new DocumentModel();
                 // CapturedPhoto must be set by a preview first; with null, ToBase64String throws
-                // and the catch ends the upload with no message.
+                // and the catch ends the upload with an error message.
                 voucher.Base64 = System.Convert.ToBase64String(CapturedPhoto);
                 voucher.CustomerID = OrderId;
                 voucher.DocumentType = DocumentTypes.VOUCHER;
@@ -157,7 +157,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             }
             catch (Exception ex)
             {
-               
+                await TrackErrorShowDialog(ex, Resx.AppResources.SYVELIAVoucherUploadError);
             }
         }
 
