@@ -165,6 +165,8 @@ namespace Syvelia.Mobile.Core.ViewModels
                     }
                     catch (Exception )
                     {
+                        await ShowSimpleBasicDialog(NotificationType.Warning, "Error requesting OTP, please try again.");
+                        return;
                     }
 
                     // The wording depends on Source, so the forgot-password flow does not mention
@@ -185,10 +187,9 @@ namespace Syvelia.Mobile.Core.ViewModels
                 {
                     try
                     {
-                        // Strips double spaces out of the code as typed, so a spaced-out entry
-                        // such as "12  34" is validated as "1234". Single spaces are left in
-                        // place.
-                        OTP = OTP.Replace("  ", "");
+                        // Strips spaces out of the code as typed, so a spaced-out entry such as
+                        // "12  34" or "12 34" is validated as "1234".
+                        OTP = OTP.Replace(" ", "");
                         var tokenOriginal = await _identityService.ValidateOtp(OTP.ToString(), CustomerRegistration.EmailAddress);
                         // A null result from ValidateOtp makes ToString throw, and the catch below
                         // then reports it as an OTP error.
@@ -489,7 +490,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         {
                             if (Password != ConfirmPassword)
                             {
-                                await ShowSimpleBasicDialog(NotificationType.Warning, "Password(" + Password + ") and Confirm password(" + ConfirmPassword + ") does not match.");
+                                await ShowSimpleBasicDialog(NotificationType.Warning, "Password and Confirm password does not match.");
                             }
                             else
                             {
