@@ -57,6 +57,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     else
                     {
                         await ShowSimpleDialog(NotificationType.Warning, "Voucher URL is being prepared,please try again in a few seconds.");
+                        return;
                     }
                 }
                 catch (Exception ex)
@@ -70,10 +71,12 @@ namespace Syvelia.Mobile.Core.ViewModels
                         else
                         {
                             await ShowSimpleDialog(NotificationType.Warning, "Voucher URL is being prepared,please try again in a few seconds.");
+                            return;
                         }
                     }
                     else
                     {
+                        IsBusy = false;
                         return;
                     }
 
@@ -714,6 +717,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             }
             catch (Exception ex)
             {
+                IsVisibleUploadingVoucher = false;
                 await TrackErrorShowDialog(ex, AppResources.SYVELIAVoucherCaptureError);
             }
         }
