@@ -1138,6 +1138,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         }
                         else
                         {
+                            IsBusy = false;
                             return;
                         }
                     }
@@ -1214,6 +1215,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             }
             catch (Syvelia.Mobile.Core.Services.ServiceException ex)
             {
+                IsBusy = false;
                 // Only exceptions flagged SHOW_ERROR produce a dialog. HTTP 409 is reported as a
                 // duplicate cancellation request. Other actions show nothing here.
                 if (ex.Action == ServiceExceptionActions.SHOW_ERROR)
@@ -1387,6 +1389,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     else
                     {
                         await ShowSimpleDialog(NotificationType.Warning, "Voucher URL is being prepared,please try again in a few seconds.");
+                        return;
                     }
 
                 }
@@ -1407,6 +1410,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         else
                         {
                             await ShowSimpleDialog(NotificationType.Warning, "Voucher URL is being prepared,please try again in a few seconds.");
+                            return;
                         }
                     }
                     else
@@ -1632,6 +1636,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         }
                         else
                         {
+                            IsBusy = false;
                             return;
                         }
                     }
