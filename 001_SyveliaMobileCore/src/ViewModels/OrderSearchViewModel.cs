@@ -924,10 +924,19 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 LastSearched = text;
                 IsBusy = true;
-                var vehicles = await _lookupService.VehiclesSearch(text, true);
-                IsBusy = false;
-                Vehicles.Clear();
-                Vehicles.AddRange(vehicles);
+                try
+                {
+                    var vehicles = await _lookupService.VehiclesSearch(text, true);
+                    IsBusy = false;
+                    Vehicles.Clear();
+                    Vehicles.AddRange(vehicles);
+                }
+                catch (Exception e)
+                {
+                    IsBusy = false;
+                    LastSearched = null;
+                    await TrackErrorShowDialog(e, e.Message);
+                }
             }
         }
 
@@ -1033,11 +1042,10 @@ namespace Syvelia.Mobile.Core.ViewModels
                     {
                         OrderSearch.OrderType = (OrderType) SelectedOrderType.Id;
                     }
-                    // Only a driver's DEFAULT search with "All Statuses" can carry a DriverId.
-                    // NEXT and PREVIOUS fall to the else branch and send 0, as does any chosen
-                    // status. IsDriver is tested before SelectedStatus is read, so other users
-                    // never touch it here.
-                    if (pageOperation == PageOperation.DEFAULT && (IsDriver) && SelectedStatus.Id == -1)
+                    // Only a driver's search with "All Statuses" can carry a DriverId, on every
+                    // page. Any chosen status falls to the else branch and sends 0. IsDriver is
+                    // tested before SelectedStatus is read, so other users never touch it here.
+                    if ((IsDriver) && SelectedStatus.Id == -1)
                     {
                         // A vehicle Id of 0 counts as no vehicle, matching the VehicleId rule
                         // above.
@@ -1071,6 +1079,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     else
                     {
                         //Errors already tracked in inner class.
+                        IsBusy = false;
                         return;
                     }
                 }
