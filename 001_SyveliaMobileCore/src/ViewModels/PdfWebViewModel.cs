@@ -472,10 +472,8 @@ namespace Syvelia.Mobile.Core.ViewModels
                                     AgreementId = result.AgreementId;
                                     IsImageView = true;
                                     ShowTerms = true;
-                                    // string.Format treats the body as a format string. A lone {
-                                    // or } throws FormatException, which is caught below, and
-                                    // doubled braces come out single.
-                                    ViewSource.Html = string.Format(result.AgreementBody);
+                                    // The body is shown as served, braces included.
+                                    ViewSource.Html = result.AgreementBody;
                                 }
                             }
                             else
@@ -513,7 +511,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                                     AgreementId = result.AgreementId;
                                     IsImageView = true;
                                     ShowTerms = true;
-                                    ViewSource.Html = string.Format(result.AgreementBody);
+                                    ViewSource.Html = result.AgreementBody;
                                 }
                             }
                             else
