@@ -146,7 +146,8 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 TrackEventPageViews("PIN_MANAGEMENT");
                 IsBusy = true;
-                // Appends without clearing, so each appearance adds the fetched entries again.
+                // The list is cleared before reloading so each appearance shows the entries once.
+                PinHistory.Clear();
                 PinHistory.AddRange(await _identityService.GetPinHistory(), NotifyCollectionChangedAction.Add);
                 IsBusy = false;
             }
