@@ -113,12 +113,14 @@ namespace Syvelia.Mobile.Core.ViewModels
                     if (FuelDepots.Count > 0)
                     {
                         MessagingCenter.Send(this, "loadfueldepots");
+                        IsVisibleAllowFill = Depots.Count > 0 && Depots[0].AllowFill;
                     }
                 }
                 else
                 {
                     // Service orders never offer the full-fill option.
                     IsVisibleAllowFill = false;
+                    FillProxy = false;
                 }
             }
         }
@@ -650,6 +652,11 @@ namespace Syvelia.Mobile.Core.ViewModels
                         await _navigationService.PopToRootAsync();
                         await NavigationService.PushAsync<OrderSearchViewModel>();
                     }
+                    else
+                    {
+                        OrderPlaced = false;
+                        await TrackErrorShowDialog(ex, ex.Message);
+                    }
                 }
                 else if (ex is ServiceException && ((ServiceException)ex).Action == ServiceExceptionActions.SUPPRESS_ERROR)
                 {
@@ -733,6 +740,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         var result = await HandleErrorRetryExecution(ex);
                         if (result == false)
                         {
+                            IsBusy = false;
                             return;
                         }
                         else
@@ -838,6 +846,8 @@ namespace Syvelia.Mobile.Core.ViewModels
                 {
                     if (SelectedService != null)
                     {
+                      try
+                      {
                         IsBusy = true;
                         var serviceid = SelectedService.Id;
                         // Depots are fetched on every selection but added to the cache only the
@@ -854,7 +864,16 @@ namespace Syvelia.Mobile.Core.ViewModels
                         var clean = ServiceDepots.Where(t => t.ServiceId == serviceid).ToList();
 
                         await LoadDepotList(clean);
+                        if (OrderToReplace != null && OrderToReplace.Id != 0)
+                        {
+                            SelectedDepot = Depots.Where(t => t.Name.ToLower() == OrderToReplace.DepotName.ToLower()).FirstOrDefault();
+                        }
                         IsBusy = false;
+                      }
+                      catch (Exception ex)
+                      {
+                        await TrackErrorShowDialog(ex, AppResources.SYVELIAErrorLoadingVehiclesOrDepots);
+                      }
                     }
                 });
 
@@ -943,15 +962,18 @@ namespace Syvelia.Mobile.Core.ViewModels
             }
 
             List<DepotModel> newdepots = new List<DepotModel>();
-            // Each entry is a new DepotModel with only Id, Name and AllowFill copied from the
-            // source.
+            // Each entry is a new DepotModel with Id, Name, AllowFill and the stock fields copied
+            // from the source.
             foreach (var d in depots)
             {
                 DepotModel dm = new DepotModel
                 {
                     Id = d.Id,
                     Name = d.Name,
-                    AllowFill = d.AllowFill
+                    AllowFill = d.AllowFill,
+                    IsDepotOutOfStock = d.IsDepotOutOfStock,
+                    OutOfStockMessage = d.OutOfStockMessage,
+                    ExtraInfo = d.ExtraInfo
                 };
                 newdepots.Add(dm);
             }
