@@ -140,11 +140,13 @@ namespace Syvelia.Mobile.Core.ViewModels
 					{
 						CustomerDepotPrices = await _customerService.GetCustomerDepotPricing(customerId, true);
 					}
-					else { return; }
+					else { IsBusy = false; return; }
 				}
 
-				// Customers is appended to, not replaced, on each call.
-				Customers.AddRange(await _customerService.GetCustomersForAdmin(), NotifyCollectionChangedAction.Add);
+				// Customers is cleared and refilled on each call.
+				var customers = await _customerService.GetCustomersForAdmin();
+				Customers.Clear();
+				Customers.AddRange(customers, NotifyCollectionChangedAction.Add);
 
 				// A customer user has their own entry preselected, which filters the prices to
 				// their rows. Other user types start with no selection.
