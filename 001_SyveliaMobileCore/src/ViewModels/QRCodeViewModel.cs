@@ -68,11 +68,14 @@ namespace Syvelia.Mobile.Core.ViewModels
 		/// </summary>
 		public async Task<bool?> SearchOrder(object QRCodeId)
 		{
+			bool started = false;
             
 			try
 			{
 				if (!_searchInProgress)
 				{
+					_searchInProgress = true;
+					started = true;
 					TrackEventButtonClick("QR_SEARCH_ORDER");
 
                     // Text that does not parse as a GUID leaves guid at Guid.Empty. It then goes
@@ -107,8 +110,9 @@ namespace Syvelia.Mobile.Core.ViewModels
 			}
 			finally
 			{
-				// The flag is cleared on every exit path, including the early null return.
-				_searchInProgress = false;
+				// The flag is cleared on every exit path of the call that set it.
+				if (started)
+					_searchInProgress = false;
 			}
 		}
 
