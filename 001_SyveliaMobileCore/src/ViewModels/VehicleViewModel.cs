@@ -100,11 +100,13 @@ namespace Syvelia.Mobile.Core.ViewModels
             }
             catch (Exception e)
             {
-                // Only an error whose message contains "already exists" gets a dialog; any other
-                // error ends here without one.
+                // Only an error whose message contains "already exists" gets the duplicate VRN
+                // dialog; any other error is tracked and shown.
                 if (e.Message.Contains("already exists"))
                     await ShowSimpleDialog(NotificationType.Warning,
                         String.Join(Environment.NewLine, $"Vehicle with VRN {Vehicle.Vrn} already exists."));
+                else
+                    await TrackErrorShowDialog(e, e.Message);
             }
         }
 
