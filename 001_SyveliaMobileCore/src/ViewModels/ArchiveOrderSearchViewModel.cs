@@ -462,8 +462,8 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 IsBusy = true;
 
-                // A failed load offers one retry; if the user declines, the method returns with
-                // IsBusy still true.
+                // A failed load offers one retry; if the user declines, the method clears the busy
+                // state and returns.
                 if (Depots.Count == 0)
                 {
                     try
@@ -477,7 +477,10 @@ namespace Syvelia.Mobile.Core.ViewModels
                             Depots = await _depotService.GetDepotInfo(false);
                         }
                         else
+                        {
+                            IsBusy = false;
                             return;
+                        }
                     }
                 }
 
@@ -494,7 +497,10 @@ namespace Syvelia.Mobile.Core.ViewModels
                             Customers = await _customerService.GetCustomersForAdmin();
                         }
                         else
+                        {
+                            IsBusy = false;
                             return;
+                        }
                     }
                 }
 

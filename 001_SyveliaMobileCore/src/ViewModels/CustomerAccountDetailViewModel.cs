@@ -200,7 +200,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         {
                             AccountDetail = await _customerService.GetCustomerAccountDetail(SelectedCustomer.Id);
                         }
-                        else { return; }
+                        else { IsBusy = false; return; }
                     }
                     RaisePropertyChanged(() => SelectedCustomer);
                     RaisePropertyChanged(() => AccountDetail);
@@ -278,7 +278,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     {
                         Customers = await _customerService.GetCustomersForAdmin();
                     }
-                    else { return; }
+                    else { IsBusy = false; return; }
                 }
 
                 // Customers get their own entry picked automatically, which starts the account
