@@ -133,6 +133,15 @@ namespace Syvelia.Mobile.Tests
                 app.Get(() => (vm.Application.DirectorName, vm.Application.HeadOfficePostalStreetAddress, vm.Application.SelectedAccountType?.AccountTypeName, vm.Application.OpsEmail)));
         }
 
+        // Ticking "same as" copies the other section's fields, empty ones included.
+        [Fact]
+        public void SameAsCopiesEmptyContactFields()
+        {
+            var application = new CustomerApplicationModel { OpsContact = "0820000002", OpsEmail = "otto@applog.example.com" };
+            application.AccountsSameAsOps = true;
+            Assert.Equal((null, null), (application.OpsContact, application.OpsEmail));
+        }
+
         [Theory]
         [InlineData(nameof(CustomerApplicationModel.DirectorID), "Director ID must be at least 5 digits.")]
         [InlineData(nameof(CustomerApplicationModel.HeadOfficePostalStreetAddress), "Head Office postal street address can't be empty.")]

@@ -19,6 +19,9 @@ namespace Syvelia.Mobile.Tests
             var issue = await OpenIssueAsync(app, "depot.harrismith", "PO-6999");
             var picker = app.Get(() => (DatePicker)app.Shown.FindByName("IssueDatePicker"));
             app.Do(() => picker.Date = DateTime.Today);
+            app.Do(() => (issue.IssueOrder.OpeningLiters, issue.IssueOrder.ClosingLiters, issue.IssueOrder.LitresIssued) = (1000, 1000, 0.29));
+            Assert.Equal(0.29, app.Get(() => issue.IssueOrder.IssueVariance));
+            app.Do(() => issue.IssueOrder.ClosingLiters = 1900);
             Fill(app, issue, "900", driverPin: "4321", attendantPin: "0468");
             app.Do(() => issue.SelectedAttendant = issue.DriversAttendants.Attendants.Single());
 

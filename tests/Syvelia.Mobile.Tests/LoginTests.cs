@@ -146,10 +146,12 @@ namespace Syvelia.Mobile.Tests
         public async Task CustomerAcceptsTheTermsOnce()
         {
             using var app = AppSession.Start();
+            app.Backend(s => s.Agreement.Body = s.Agreement.Body.Replace("<body>", "<head><style>h2 { color: navy; }</style></head><body>"));
             await app.LoginAsync("customer.ops");
             var terms = await app.ShownAsync<PdfWebPage, PdfWebViewModel>();
             await app.UntilAsync(() => terms.ShowTerms, "the agreement shown");
             Assert.Contains("Terms and conditions of supply", app.Get(() => terms.ViewSource.Html));
+            Assert.Contains("h2 { color: navy; }", app.Get(() => terms.ViewSource.Html));
             // The web view's renderer tells the page the agreement was read to the end.
             app.Do(() => MessagingCenter.Send(new TermsAndConditionModel(), "ENABLE"));
             Assert.True(app.Get(() => terms.CanAgreeTerms));

@@ -49,6 +49,31 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal("R 4290", app.Get(() => vm.PlaceOrder.TotalPrice));
             app.Do(() => vm.SelectedDepot = null);
             Assert.Equal("", app.Get(() => vm.PlaceOrder.TotalPrice));
+            app.Do(() => vm.SelectedDepot = vm.Depots.Single(d => d.Name == "Beaufort West Depot"));
+            Assert.Equal((true, "No diesel until the next delivery"), app.Get(() => (vm.IsVisibleOutOfStock, vm.SelectedDepot.OutOfStockMessage)));
+        }
+
+        // A refusal that names none of the reasons the app knows (here the depot's price withdrawn meanwhile) is still
+        // shown, and the order can be sent again.
+        [Fact]
+        public async Task OtherRefusalIsShownAndTheOrderCanBeSentAgain()
+        {
+            var (app, page, vm) = await OpenAsync("foreign");
+            using var _ = app;
+            app.Do(() =>
+            {
+                vm.SelectedDepot = vm.Depots.Single(d => d.Name == "Harrismith Depot");
+                vm.SelectedVehicle = vm.Vehicles[0];
+                vm.PlaceOrder.OrderNumber = "NAM-201";
+                TypeLitres(page, 100);
+            });
+            var price = app.Backend(s => s.Prices.Single(p => p.CustomerId == 4));
+            app.Backend(s => s.Prices.Remove(price));
+            app.Tap(vm.PlaceOrderCommand);
+            Assert.Equal("Bad request.(400)", await app.DialogAsync());
+            app.Backend(s => { s.Prices.Add(price); return price; });
+            app.Tap(vm.PlaceOrderCommand);
+            Assert.Equal("Your order was placed successfully.", await app.DialogAsync());
         }
 
         [Theory]
