@@ -187,7 +187,7 @@ namespace Syvelia.Mobile.Core.Services
                 // Category id 11 marks a driver or attendant in a customer account. Such users are
                 // excluded here and reported by IsDriver instead.
                 UserTypeCategoriesResponse userTypeCategories = UserProfile.UserTypeCategoriesResponse ?? new UserTypeCategoriesResponse();
-                bool isDriverAttenant = userTypeCategories.Id == 11;
+                bool isDriverAttenant = userTypeCategories.Id == (int)UserTypeCategory.DRIVER_CUSTOMER;
                 return TypeOfUser == UserType.CUSTOMER && !isDriverAttenant;
             }
         }
@@ -199,13 +199,13 @@ namespace Syvelia.Mobile.Core.Services
         public bool IsDriver
         {
             // Like IsCustomer, a missing UserTypeCategoriesResponse is treated as no category.
-            get => (TypeOfUser == UserType.CUSTOMER && UserProfile.UserTypeCategoriesResponse?.Id == 11);
+            get => (TypeOfUser == UserType.CUSTOMER && UserProfile.UserTypeCategoriesResponse?.Id == (int)UserTypeCategory.DRIVER_CUSTOMER);
         }
 
         /// <summary>
         /// This does not check TypeOfUser; only category id 8 is tested.
         /// </summary>
-        public bool IsAttendant => (UserProfile.UserTypeCategoriesResponse?.Id == 8);
+        public bool IsAttendant => (UserProfile.UserTypeCategoriesResponse?.Id == (int)UserTypeCategory.PETROLATTENDANT_DEPOT);
 
         public bool UserHasSystemFunction(SystemFunctions systemFunction)
         {

@@ -514,7 +514,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         {
                             // Type 2 is the business application; any other value, including an
                             // unset 0, is treated as personal.
-                            if (Application.ApplicationTypeId == 2)
+                            if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                                 await ToggleVisibility(CustomerApplicationSteps.APPLICATION_BASIC_BUSINESS);
                             else
                                 await ToggleVisibility(CustomerApplicationSteps.APPLICATION_BASIC_PERSONAL);
@@ -530,14 +530,14 @@ namespace Syvelia.Mobile.Core.ViewModels
                     case CustomerApplicationSteps.APPLICATION_BASIC_BUSINESS:
                         // Choosing business fixes the type to 2 before the screen is built,
                         // because ToggleVisibility reads it for the step count.
-                        Application.ApplicationTypeId = 2;
+                        Application.ApplicationTypeId = (int)EnumCustomerApplicationType.BUSINESS;
                         await ToggleVisibility(CustomerApplicationSteps.APPLICATION_BASIC_BUSINESS);
                         isValid = true;
                         break;
                     case CustomerApplicationSteps.APPLICATION_BASIC_PERSONAL:
                         // Choosing personal fixes the type to 1 before the screen is built, for
                         // the same reason.
-                        Application.ApplicationTypeId = 1;
+                        Application.ApplicationTypeId = (int)EnumCustomerApplicationType.PERSONAL;
                         await ToggleVisibility(CustomerApplicationSteps.APPLICATION_BASIC_PERSONAL);
                         isValid = true;
                         break;
@@ -559,7 +559,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     // Going back from document upload or banking: business returns to banking, and
                     // personal returns to address.
                     case CustomerApplicationSteps.APPLICATION_BANKING_BACK:
-                        if (Application.ApplicationTypeId == 2)
+                        if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                             await ToggleVisibility(CustomerApplicationSteps.APPLICATION_BANKING);
                         else
                             await ToggleVisibility(CustomerApplicationSteps.APPLICATION_ADDRESS);
@@ -570,7 +570,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         // && binds tighter than ||, so this reads as (business and business
                         // address valid) or (personal and personal address valid). Both validators
                         // run every time, but only the one matching ApplicationTypeId decides.
-                        if (Application.ApplicationTypeId == 2 && resultAddressValidations.IsValid || Application.ApplicationTypeId == 1 && resultAddressPersonalValidations.IsValid)
+                        if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS && resultAddressValidations.IsValid || Application.ApplicationTypeId == (int)EnumCustomerApplicationType.PERSONAL && resultAddressPersonalValidations.IsValid)
                         {
                             await _identityService.RegisterCustomerRegistration(Application);
                             await ToggleVisibility(CustomerApplicationSteps.APPLICATION_BANKING);
@@ -578,7 +578,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         else
                         {
                             string errors = string.Empty;
-                            if (Application.ApplicationTypeId == 2)
+                            if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
 
                                 errors = string.Join(Environment.NewLine, resultAddressValidations.Errors);
 
@@ -599,7 +599,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                             await _identityService.RegisterCustomerRegistration(Application);
                             // After banking, business goes on to contacts, while personal goes
                             // straight to document upload.
-                            if (Application.ApplicationTypeId == 2)
+                            if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                                 await ToggleVisibility(CustomerApplicationSteps.APPLICATION_CONTACT);
                             else
                                 await ToggleVisibility(CustomerApplicationSteps.APPLICATION_DOCUMENTUPLOAD);
@@ -611,7 +611,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         isValid = true;
                         break;
                     case CustomerApplicationSteps.CONTACT_OR_BANKING:
-                        if (Application.ApplicationTypeId == 2)
+                        if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                             await ToggleVisibility(CustomerApplicationSteps.APPLICATION_CONTACT);
                         else
                             await ToggleVisibility(CustomerApplicationSteps.APPLICATION_ADDRESS);
@@ -656,7 +656,7 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                             // Each missing document adds its own line. The company registration
                             // document is only required for business applications (type 2).
-                            if (!Ck12Upload && Application.ApplicationTypeId == 2)
+                            if (!Ck12Upload && Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                                 errorMessagess += "Please upload Company registration document.\n";
 
                             if (!FicaUpload)
@@ -925,7 +925,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     this.StepText = "Basic Details";
                     // The subtext depends on ApplicationTypeId, so the type must be set before
                     // this step is shown.
-                    if (Application.ApplicationTypeId == 2)
+                    if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                         this.StepSubText = "Step 1 of 5";
                     else
                         this.StepSubText = "Step 1 of 4";
@@ -954,7 +954,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     this.IsVisibleComplete = false;
                     this.IsVisibleDocumentUpload = false;
                     this.StepText = "Basic Details";
-                    if (Application.ApplicationTypeId == 2)
+                    if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                         this.StepSubText = "Step 1 of 5";
                     else
                         this.StepSubText = "Step 1 of 3";
@@ -983,7 +983,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     this.IsVisibleDocumentUpload = false;
                     this.IsVisibleComplete = false;
                     this.StepText = "Address";
-                    if (Application.ApplicationTypeId == 2)
+                    if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                         this.StepSubText = "Step 2 of 5";
                     else
                         this.StepSubText = "Step 2 of 3";
@@ -991,7 +991,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 // For anything other than a business application there is no banking screen in
                 // this flow, so this step shows document upload instead.
                 case CustomerApplicationSteps.APPLICATION_BANKING:
-                    if (Application.ApplicationTypeId == 2)
+                    if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                     {
                         this.IsVisibleSteps = false;
                         this.IsVisibleSetPassword = false;
@@ -1029,13 +1029,13 @@ namespace Syvelia.Mobile.Core.ViewModels
                         this.IsVisibleDocumentUpload = true;
                         this.IsVisibleComplete = false;
                         this.StepText = "Document Upload";
-                        if (Application.ApplicationTypeId == 2)
+                        if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                             this.StepSubText = "Step 5 of 5";
                         else
                             this.StepSubText = "Step 3 of 3";
                         // Only business applications show the company registration upload;
                         // personal ones label the ID upload as ID/Passport.
-                        if (Application.ApplicationTypeId == 2)
+                        if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                         {
                             IsVisibleCK12Upload = true;
                             DocUploadIdDisplay = "Director ID";
@@ -1068,11 +1068,11 @@ namespace Syvelia.Mobile.Core.ViewModels
                     this.IsVisibleComplete = false;
                     this.StepText = "Document Upload";
                     this.StepSubText = "Step 5 of 5";
-                    if (Application.ApplicationTypeId == 2)
+                    if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                         this.StepSubText = "Step 5 of 5";
                     else
                         this.StepSubText = "Step 3 of 3";
-                    if (Application.ApplicationTypeId == 2)
+                    if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                     {
                         IsVisibleCK12Upload = true;
                         DocUploadIdDisplay = "Director ID";
@@ -1131,7 +1131,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 this.IsVisibleComplete = false;
                 this.StepText = "Contact Details";
 
-                if (Application.ApplicationTypeId == 2)
+                if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                     this.StepSubText = "Step 4 of 5";
                 else
                     this.StepSubText = "Step 3 of 4";
@@ -1156,7 +1156,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 this.StepText = "Contact Details";
 
                 this.StepSubText = "Step 4 of 5";
-                if (Application.ApplicationTypeId == 2)
+                if (Application.ApplicationTypeId == (int)EnumCustomerApplicationType.BUSINESS)
                     this.StepSubText = "Step 4 of 5";
                 else
                     this.StepSubText = "Step 3 of 4";

@@ -161,7 +161,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             // Management, Scan QR Code, Manual and Logout.
             MainMenuEntries = new ObservableRangeCollection<MenuEntry>();
 
-            if ((ec.TypeOfUser == UserType.CUSTOMER && uptc.Id != 11) || ec.TypeOfUser == UserType.BACK_OFFICE)
+            if ((ec.TypeOfUser == UserType.CUSTOMER && uptc.Id != (int)UserTypeCategory.DRIVER_CUSTOMER) || ec.TypeOfUser == UserType.BACK_OFFICE)
             {
                 MainMenuEntries.Add(new MenuEntry { Name = "Account Detail", NavigationType = NavigationPages.ACCOUNT_DETAILS });
             }
@@ -171,7 +171,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 MainMenuEntries.Add(new MenuEntry { Name = "Place Order", NavigationType = NavigationPages.PLACE_ORDER });
             }
 
-            if (ec.TypeOfUser == UserType.CUSTOMER && (uptc.Id != 11))
+            if (ec.TypeOfUser == UserType.CUSTOMER && (uptc.Id != (int)UserTypeCategory.DRIVER_CUSTOMER))
             {
                 MainMenuEntries.Add(new MenuEntry { Name = "Manage Vehicles", NavigationType = NavigationPages.VEHICLE_SEARCH });
             }
@@ -186,19 +186,19 @@ namespace Syvelia.Mobile.Core.ViewModels
                 MainMenuEntries.Add(new MenuEntry { Name = "Depot Pricing", NavigationType = NavigationPages.DEPOT_PRICING });
             }
 
-            if (ec.TypeOfUser == UserType.DEPOT || (uptc.Id == 11) || (ec.UserHasSystemFunction(SystemFunctions.VIEW_ALL_ORDERS) || ec.UserHasSystemFunction(SystemFunctions.PLACE_ORDERS) || ec.UserHasSystemFunction(SystemFunctions.VIEW_ORDERS)))
+            if (ec.TypeOfUser == UserType.DEPOT || (uptc.Id == (int)UserTypeCategory.DRIVER_CUSTOMER) || (ec.UserHasSystemFunction(SystemFunctions.VIEW_ALL_ORDERS) || ec.UserHasSystemFunction(SystemFunctions.PLACE_ORDERS) || ec.UserHasSystemFunction(SystemFunctions.VIEW_ORDERS)))
             {
                 MainMenuEntries.Add(new MenuEntry { Name = "Order History", NavigationType = NavigationPages.ORDER_SEARCH });
             }
 
-            if (ec.TypeOfUser == UserType.DEPOT || (uptc.Id == 11) || (uptc.Id == 8))
+            if (ec.TypeOfUser == UserType.DEPOT || (uptc.Id == (int)UserTypeCategory.DRIVER_CUSTOMER) || (uptc.Id == (int)UserTypeCategory.PETROLATTENDANT_DEPOT))
             {
                 MainMenuEntries.Add(new MenuEntry { Name = "Pin Management", NavigationType = NavigationPages.PIN_MANAGEMENT });
             }
 
             // A user matching none of these conditions gets no entries at all, including no
             // Logout.
-            if (ec.TypeOfUser == UserType.CUSTOMER || ec.TypeOfUser == UserType.BACK_OFFICE || ec.TypeOfUser == UserType.DEPOT || (uptc.Id == 11) || (uptc.Id == 8))
+            if (ec.TypeOfUser == UserType.CUSTOMER || ec.TypeOfUser == UserType.BACK_OFFICE || ec.TypeOfUser == UserType.DEPOT || (uptc.Id == (int)UserTypeCategory.DRIVER_CUSTOMER) || (uptc.Id == (int)UserTypeCategory.PETROLATTENDANT_DEPOT))
             {
                 MainMenuEntries.Add(new MenuEntry { Name = "Scan QR Code", NavigationType = NavigationPages.QRCODE_SCAN });
                 MainMenuEntries.Add(new MenuEntry { Name = "Manual", NavigationType = NavigationPages.SYSTEM_MANUAL });

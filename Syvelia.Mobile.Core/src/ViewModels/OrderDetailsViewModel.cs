@@ -453,7 +453,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         {
             get
             {
-                if (OrderDetail.StatusId == 2 || OrderDetail.StatusId == 5 || OrderDetail.StatusId == 4)
+                if (OrderDetail.StatusId == (int)OrderStatus.APPROVED || OrderDetail.StatusId == (int)OrderStatus.INVOICED || OrderDetail.StatusId == (int)OrderStatus.ISSUED)
                 {
                     _orderIsApprovedOrAbove = true;
                 }
@@ -626,11 +626,11 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 int id = 0;
 
-                if (OrderDetail.StatusId == 9)
+                if (OrderDetail.StatusId == (int)OrderStatus.PENDINGCANCELLATION)
                 {
                     id = OrderDetail.RequestedCancellationReasonId.Value;
                 }
-                else if (OrderDetail.StatusId == 8)
+                else if (OrderDetail.StatusId == (int)OrderStatus.CANCELED)
                 {
                     id = OrderDetail.CancellationReasonId.Value;
                 }
@@ -966,7 +966,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     CanCancelOrder = true;
                     ShowCancellationReasons = true;
                 }
-                else if (OrderDetail.StatusId == 8)
+                else if (OrderDetail.StatusId == (int)OrderStatus.CANCELED)
                 {
                     ShowRequestCancellationReason = true;
                 }

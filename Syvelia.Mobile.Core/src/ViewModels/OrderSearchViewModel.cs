@@ -1185,15 +1185,15 @@ namespace Syvelia.Mobile.Core.ViewModels
         /// </summary>
         private void LoadCustomerAndAdminStates()
         {
-            States.Add(new OrderState { Id = 2, Name = ec.StaticData.OrderStates[OrderStatus.APPROVED] });
-            States.Add(new OrderState { Id = 4, Name = ec.StaticData.OrderStates[OrderStatus.ISSUED] });
-            States.Add(new OrderState { Id = 11, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDAWAITINGAPPROVAL] });
-            States.Add(new OrderState { Id = 12, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDDEPOTREJECTED] });
-            States.Add(new OrderState { Id = 5, Name = ec.StaticData.OrderStates[OrderStatus.INVOICED] });
-            States.Add(new OrderState { Id = 1, Name = ec.StaticData.OrderStates[OrderStatus.PENDING] });
-            States.Add(new OrderState { Id = 6, Name = ec.StaticData.OrderStates[OrderStatus.EXPIRED] });
-            States.Add(new OrderState { Id = 8, Name = ec.StaticData.OrderStates[OrderStatus.CANCELED] });
-            States.Add(new OrderState { Id = 9, Name = ec.StaticData.OrderStates[OrderStatus.PENDINGCANCELLATION] });
+            States.Add(new OrderState { Id = (int)OrderStatus.APPROVED, Name = ec.StaticData.OrderStates[OrderStatus.APPROVED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.ISSUED, Name = ec.StaticData.OrderStates[OrderStatus.ISSUED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.ISSUEDAWAITINGAPPROVAL, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDAWAITINGAPPROVAL] });
+            States.Add(new OrderState { Id = (int)OrderStatus.ISSUEDDEPOTREJECTED, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDDEPOTREJECTED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.INVOICED, Name = ec.StaticData.OrderStates[OrderStatus.INVOICED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.PENDING, Name = ec.StaticData.OrderStates[OrderStatus.PENDING] });
+            States.Add(new OrderState { Id = (int)OrderStatus.EXPIRED, Name = ec.StaticData.OrderStates[OrderStatus.EXPIRED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.CANCELED, Name = ec.StaticData.OrderStates[OrderStatus.CANCELED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.PENDINGCANCELLATION, Name = ec.StaticData.OrderStates[OrderStatus.PENDINGCANCELLATION] });
         }
 
         /// <summary>
@@ -1201,13 +1201,13 @@ namespace Syvelia.Mobile.Core.ViewModels
         /// </summary>
         private void LoadDepotStates()
         {
-            States.Add(new OrderState { Id = 2, Name = ec.StaticData.OrderStates[OrderStatus.APPROVED] });
-            States.Add(new OrderState { Id = 11, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDAWAITINGAPPROVAL] });
-            States.Add(new OrderState { Id = 12, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDDEPOTREJECTED] });
-            States.Add(new OrderState { Id = 6, Name = ec.StaticData.OrderStates[OrderStatus.EXPIRED] });
-            States.Add(new OrderState { Id = 4, Name = ec.StaticData.OrderStates[OrderStatus.ISSUED] });
-            States.Add(new OrderState { Id = 8, Name = ec.StaticData.OrderStates[OrderStatus.CANCELED] });
-            States.Add(new OrderState { Id = 5, Name = ec.StaticData.OrderStates[OrderStatus.INVOICED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.APPROVED, Name = ec.StaticData.OrderStates[OrderStatus.APPROVED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.ISSUEDAWAITINGAPPROVAL, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDAWAITINGAPPROVAL] });
+            States.Add(new OrderState { Id = (int)OrderStatus.ISSUEDDEPOTREJECTED, Name = ec.StaticData.OrderStates[OrderStatus.ISSUEDDEPOTREJECTED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.EXPIRED, Name = ec.StaticData.OrderStates[OrderStatus.EXPIRED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.ISSUED, Name = ec.StaticData.OrderStates[OrderStatus.ISSUED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.CANCELED, Name = ec.StaticData.OrderStates[OrderStatus.CANCELED] });
+            States.Add(new OrderState { Id = (int)OrderStatus.INVOICED, Name = ec.StaticData.OrderStates[OrderStatus.INVOICED] });
         }
 
         #endregion
