@@ -22,7 +22,7 @@ namespace Syvelia.Mobile.Core.Validators
 
         public bool PasswordMustMatch(ForgotPasswordViewModel model)
         {
-            return model.ForgotPassword.Password == model.ForgotPassword.ConfirmPassword ? true : false;
+            return model.ForgotPassword.Password == model.ForgotPassword.ConfirmPassword;
         }
     }
 }

@@ -692,8 +692,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 {
                     IsVisibleUploadingVoucher = true;
                     IsBusy = true;
-                    MemoryStream result = new MemoryStream();
-                    result = await _orderService.UploadVoucher(OrderDetail.Id, MediaMode.CAMERA_UPLOAD);
+                    MemoryStream result = await _orderService.UploadVoucher(OrderDetail.Id, MediaMode.CAMERA_UPLOAD);
                     IsVisibleUploadingVoucher = false;
                     // A null stream means the capture did not finish, so it is reported as aborted
                     // rather than as an error. The count is not changed.
@@ -727,8 +726,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 TrackEventButtonClick("UPLOAD_VOUCER");
                 IsBusy = true;
-                MemoryStream result = new MemoryStream();
-                result = await _orderService.UploadVoucher(OrderDetail.Id, MediaMode.GALLERY_UPLOAD);
+                MemoryStream result = await _orderService.UploadVoucher(OrderDetail.Id, MediaMode.GALLERY_UPLOAD);
                 // Unlike camera capture, a null result from a gallery upload is shown as an upload
                 // error.
                 if (result == null)

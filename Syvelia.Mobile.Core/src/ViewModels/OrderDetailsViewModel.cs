@@ -1084,9 +1084,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         // file.
                         FileDownload.ResizeImage = false;
 
-                        string outputPath = string.Empty;
-
-                        outputPath = await _downloadService.DownloadFileAsync(FileDownload, progressIndicator, cts.Token);
+                        string outputPath = await _downloadService.DownloadFileAsync(FileDownload, progressIndicator, cts.Token);
 
                         var mod = new ViewPdfModel();
                         mod.FilePath = outputPath;
@@ -1144,11 +1142,9 @@ namespace Syvelia.Mobile.Core.ViewModels
                     }
 
 
-                    string outputPath = string.Empty;
-
                     // Unlike viewing a QR code, the invoice is always downloaded to a local file
                     // before it is opened.
-                    outputPath = await _downloadService.DownloadFileAsync(FileDownload, progressIndicator, cts.Token);
+                    string outputPath = await _downloadService.DownloadFileAsync(FileDownload, progressIndicator, cts.Token);
 
 
                     var mod = new ViewPdfModel

@@ -891,7 +891,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 // A lookup starts only when no vehicle is chosen, the text has two or more
                 // characters, and it is not already an exact VRN in the list. A single character
                 // does nothing. Clearing the text to empty reloads the unfiltered list.
-                if (SelectedVehicle == null && (_typedText as string).Count() > 1)
+                if (SelectedVehicle == null && _typedText.Count() > 1)
                 {
                     var vehicle = Vehicles.FirstOrDefault(t => t.Vrn == TypedText);
 
@@ -902,7 +902,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         MainThread.BeginInvokeOnMainThread(async () => await VehicleSearch(_typedText));
                     }
                 }
-                else if ((_typedText as string).Count() == 0)
+                else if (_typedText.Count() == 0)
                 {
                     MainThread.BeginInvokeOnMainThread(async () => await VehicleSearch(_typedText));
                 }

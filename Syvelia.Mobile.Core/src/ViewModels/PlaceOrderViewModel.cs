@@ -786,7 +786,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 if (OrderToReplace != null && OrderToReplace.Id != 0)
                 {
                     IsVisibleAllowFill = false;
-                    IsServiceOrder = OrderToReplace.OrderType == OrderTypeInternal.Service ? true : false;
+                    IsServiceOrder = OrderToReplace.OrderType == OrderTypeInternal.Service;
                     IsCommentEnabled = false;
                     IsDepotSelectionEnabled = false;
                     IsServiceSelectionEnabled = false;

@@ -155,7 +155,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     // gives false.
                     Vehicle = new VehicleModel
                     {
-                        Active = SelectedVehicle?.Status == "Active" ? true : false,
+                        Active = SelectedVehicle?.Status == "Active",
                         Description = SelectedVehicle?.Description,
                         FleetNumber = SelectedVehicle?.FleetNumber,
                         TrailerFleetVRN = SelectedVehicle?.TrailerFleetVRN,
