@@ -505,8 +505,8 @@ namespace Syvelia.Mobile.Core.Services
                 dvm = new DashboardViewModel();
                 var mvm = ViewModelLocator.Resolve<MainMenuViewModel>();
                 mvm = new MainMenuViewModel();
-                var dert = ViewModelLocator.Resolve<DepotInfoViewModel>();
-                dert = new DepotInfoViewModel();
+                var divm = ViewModelLocator.Resolve<DepotInfoViewModel>();
+                divm = new DepotInfoViewModel();
                 // The unregister has to come before the register, so the next Resolve builds a new
                 // instance and does not return the old one.
                 ViewModelLocator.UnRegister<CacheService>();
@@ -603,9 +603,9 @@ namespace Syvelia.Mobile.Core.Services
                     // existing id.
                     ec.SYVELIASessionId = Guid.NewGuid();
                 }
-                var cus = await _apiClient.MobileProfileAsync();
+                var profile = await _apiClient.MobileProfileAsync();
 
-                ec.UserProfile = cus.Result;
+                ec.UserProfile = profile.Result;
                 // Push registration runs only after the profile is loaded.
                 await ViewModelLocator.Resolve<PushNotificationService>().RegisterToken();
                 ec.RedirectToOrder = redirect;

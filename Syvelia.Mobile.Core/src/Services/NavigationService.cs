@@ -218,8 +218,7 @@ namespace Syvelia.Mobile.Core.Services
             // The lookup is limited to the view model's own assembly, so pages in any other
             // assembly are not found and this returns null.
             var viewNameAsString = string.Format(CultureInfo.InvariantCulture, "{0}, {1}", viewName, viewModelAssemblyName);
-            var viewStemp = Type.GetType(viewNameAsString);
-            return viewStemp;
+            return Type.GetType(viewNameAsString);
         }
 
         /// <summary>

@@ -390,18 +390,17 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                Guid filltreassetType = qrCodeId; 
                 // A null Url gives a null result, not an exception, so callers must check for
                 // null.
-                var filltreasset = await ApiClient.DownloadOrderQrCodeLinkAsync(filltreassetType, 1);
+                var qrCodeLink = await ApiClient.DownloadOrderQrCodeLinkAsync(qrCodeId, 1);
 
-                if (filltreasset.Url != null)
+                if (qrCodeLink.Url != null)
                 {
                     var doc = new FileDownloadModel()
                     {
-                        URL = filltreasset.Url,
+                        URL = qrCodeLink.Url,
                         Size = -1,
-                        FileName = filltreasset.FileName
+                        FileName = qrCodeLink.FileName
                     };
                     return doc;
 

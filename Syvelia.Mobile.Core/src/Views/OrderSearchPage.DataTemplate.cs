@@ -17,17 +17,17 @@ namespace Syvelia.Mobile.Core.Views
             // The factory runs once for each row the list creates, so every row gets its own grid
             // and label, bound to that row's item.
             DataTemplate itemDataTemplate = new DataTemplate (() => {
-                Grid prntGrd = new Grid ();
-                Grid.SetRow (prntGrd, 0);
-                Grid.SetColumn (prntGrd, 0);
-                prntGrd.RowSpacing = 0;
-                prntGrd.ColumnSpacing = 10;
+                Grid parentGrid = new Grid ();
+                Grid.SetRow (parentGrid, 0);
+                Grid.SetColumn (parentGrid, 0);
+                parentGrid.RowSpacing = 0;
+                parentGrid.ColumnSpacing = 10;
                 // Nothing is placed in this Auto column, so it measures zero wide, but the 10
                 // column spacing still pushes the label right.
-                prntGrd.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
+                parentGrid.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
                 // The Star column takes all remaining width, so long depot names wrap or truncate
                 // here instead of widening the row.
-                prntGrd.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Star });
+                parentGrid.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Star });
                 Label statusText1 = new Label () {
                     Style = (Style)Application.Current.Resources ["LabelBoldStyle"],
                     VerticalOptions = LayoutOptions.Center
@@ -35,8 +35,8 @@ namespace Syvelia.Mobile.Core.Views
                 Grid.SetColumn (statusText1, 1);
                 // The binding resolves "DepotName" on each row's BindingContext.
                 statusText1.SetBinding (Label.TextProperty, "DepotName");
-                prntGrd.Children.Add (statusText1);
-                return prntGrd;
+                parentGrid.Children.Add (statusText1);
+                return parentGrid;
             });
         }
     }

@@ -257,11 +257,11 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
             {
                 IsBusy = false;
                 // With no topic, the enum name is the heading, e.g. "Success".
-                var desctipVal = topic == null ? notificationType.ToString() : topic;
+                var heading = topic == null ? notificationType.ToString() : topic;
                 var simpleDialog = new SYVELIASimpleDialog()
                 {
                     Message = message,
-                    Topic = desctipVal,
+                    Topic = heading,
                     DialogNotificationType = notificationType
                 };
 
@@ -280,11 +280,11 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
         public async Task ShowSimpleBasicDialog(NotificationType notificationType, string message, string topic = null)
         {
             IsBusy = false;
-            var desctipVal = topic == null ? notificationType.ToString() : topic;
+            var heading = topic == null ? notificationType.ToString() : topic;
             var simpleDialog = new SYVELIASimpleDialog()
             {
                 Message = message,
-                Topic = desctipVal,
+                Topic = heading,
                 DialogNotificationType = notificationType
             };
 
@@ -298,11 +298,11 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
         public async Task ShowYesNoSimpleDialog(NotificationType notificationType, string message, string topic = null)
         {
             IsBusy = false;
-            var desctipVal = topic == null ? notificationType.ToString() : topic;
+            var heading = topic == null ? notificationType.ToString() : topic;
             var simpleDialog = new SYVELIAYesNoSimpleDialog()
             {
                 Message = message,
-                Topic = desctipVal,
+                Topic = heading,
                 DialogNotificationType = notificationType
             };
 
@@ -342,8 +342,8 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
         {
             var errorCode = TrackError(exc);
             // E.g. code "3F2A9" gives the heading "Error Code:3F2A9".
-            var deskVal = "Error Code:" +errorCode;
-            await ShowSimpleDialog(NotificationType.Error, userMessage, deskVal);
+            var heading = "Error Code:" +errorCode;
+            await ShowSimpleDialog(NotificationType.Error, userMessage, heading);
         }
     }
 }
