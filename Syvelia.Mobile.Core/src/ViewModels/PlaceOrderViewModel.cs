@@ -846,34 +846,34 @@ namespace Syvelia.Mobile.Core.ViewModels
                 {
                     if (SelectedService != null)
                     {
-                      try
-                      {
-                        IsBusy = true;
-                        var serviceid = SelectedService.Id;
-                        // Depots are fetched on every selection but added to the cache only the
-                        // first time for a service. The shared cache is then filtered by
-                        // ServiceId. For example, picking service 3 twice adds its depots once.
-                        var depots = await _depotService.GetDepotServices(serviceid);
-
-                        if (ServiceDepots.Where(t => t.ServiceId == serviceid).Count() == 0)
+                        try
                         {
-                            ServiceDepots.AddRange(depots);
+                            IsBusy = true;
+                            var serviceid = SelectedService.Id;
+                            // Depots are fetched on every selection but added to the cache only the
+                            // first time for a service. The shared cache is then filtered by
+                            // ServiceId. For example, picking service 3 twice adds its depots once.
+                            var depots = await _depotService.GetDepotServices(serviceid);
+
+                            if (ServiceDepots.Where(t => t.ServiceId == serviceid).Count() == 0)
+                            {
+                                ServiceDepots.AddRange(depots);
+                            }
+
+
+                            var clean = ServiceDepots.Where(t => t.ServiceId == serviceid).ToList();
+
+                            await LoadDepotList(clean);
+                            if (OrderToReplace != null && OrderToReplace.Id != 0)
+                            {
+                                SelectedDepot = Depots.Where(t => t.Name.ToLower() == OrderToReplace.DepotName.ToLower()).FirstOrDefault();
+                            }
+                            IsBusy = false;
                         }
-
-
-                        var clean = ServiceDepots.Where(t => t.ServiceId == serviceid).ToList();
-
-                        await LoadDepotList(clean);
-                        if (OrderToReplace != null && OrderToReplace.Id != 0)
+                        catch (Exception ex)
                         {
-                            SelectedDepot = Depots.Where(t => t.Name.ToLower() == OrderToReplace.DepotName.ToLower()).FirstOrDefault();
+                            await TrackErrorShowDialog(ex, AppResources.SYVELIAErrorLoadingVehiclesOrDepots);
                         }
-                        IsBusy = false;
-                      }
-                      catch (Exception ex)
-                      {
-                        await TrackErrorShowDialog(ex, AppResources.SYVELIAErrorLoadingVehiclesOrDepots);
-                      }
                     }
                 });
 
