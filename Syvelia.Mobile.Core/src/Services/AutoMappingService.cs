@@ -128,8 +128,7 @@ namespace Syvelia.Mobile.Core.Services
         {
             var mapperConfiguration = configMapOrderResponseToOrderModel;
             var mapper = mapperConfiguration.CreateMapper();
-            var orderModel = mapper.Map<OrderModel>(response);
-            return orderModel;
+            return mapper.Map<OrderModel>(response);
         }
 
         public List<DocumentModel> MapDocumentationResponseToDocumentModel(List<DocumentationResponse> response)

@@ -23,9 +23,7 @@ namespace Syvelia.Mobile.Core.Services
             try
             {
                 MobileCustomerListQueryResponse customerListApiResponse = await ApiClient.GetCustomersForAdmin2Async();
-                var customerListApiResponseResult = customerListApiResponse.Result;
-                List<CustomerListModel> customerListApiResponse2 = PropertyMapper.MapMobileCustomerResponseToCustomerListModel(customerListApiResponseResult);
-                return customerListApiResponse2;
+                return PropertyMapper.MapMobileCustomerResponseToCustomerListModel(customerListApiResponse.Result);
             }
             catch (Exception exception)
             {

@@ -168,7 +168,6 @@ namespace Syvelia.Mobile.Core.Services
                 // may not be populated.
                 if (IsCustomer)
                 {
-                    bool currencyType = UserProfile.Customer.IsForeignCurrencyAccount;
                     retVal = UserProfile.Customer.IsForeignCurrencyAccount;
                 }
 

@@ -39,8 +39,7 @@ namespace Syvelia.Mobile.Core.Services
             try
             {
                
-                var accountDetailResponse = new AccountDetailDto();
-                return accountDetailResponse;
+                return new AccountDetailDto();
             }
             catch (UnauthorizedAccessException ex)
             {
@@ -271,8 +270,7 @@ namespace Syvelia.Mobile.Core.Services
                 // The image is resized to 1024 by 768 before encoding, which limits the size of
                 // the upload payload.
                 imageData = Xamarin.Forms.DependencyService.Get<IMediaService>().ResizeImage(imageData,1024,768);
-                var base64 = System.Convert.ToBase64String(imageData);
-                return base64;
+                return System.Convert.ToBase64String(imageData);
             }
             catch (Exception e)
             {
@@ -370,8 +368,7 @@ namespace Syvelia.Mobile.Core.Services
                     HeadOfficePostalCityAddress = result.HeadOfficeAddressLine2,
                     HeadOfficePostalProvinceAddress = result.HeadOfficeAddressLine3,
                     HeadOfficePostalPostalCodeAddress = result.HeadOfficeAddressPostalCode,
-                    ApplicationTypeId = result.ApplicationType
-                    == CustomerApplicationType.NONE ? (int)CustomerApplicationType.NONE : (int)result.ApplicationType
+                    ApplicationTypeId = (int)result.ApplicationType
 
                 };
             }
@@ -394,7 +391,7 @@ namespace Syvelia.Mobile.Core.Services
                     CustomerID = 0,
                     DocumentType = (int)docType,
                     Name = fileName,
-                    BlobFolder=7,
+                    BlobFolder = (int)BlobStorageFolder.ApplicationsForms,
                     UserId = userId
                 };
                 await ApiClient.AddDocumentAsync(request);
@@ -528,7 +525,6 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                var model = new AgreementModel();
                 var result = await ApiClient.GetLatestAgreementAsync(token);
                 return new AgreementModel
                 { 

@@ -198,9 +198,7 @@ namespace Syvelia.Mobile.Core.Services
             Type viewModelType = viewModel.GetType();
             // CreatePage already builds an instance, but only its type is kept and a second
             // instance is created here, so every page constructor runs twice per navigation.
-            object instance = Activator.CreateInstance(CreatePage(viewModelType).GetType());
-
-            return instance as Page;
+            return Activator.CreateInstance(CreatePage(viewModelType).GetType()) as Page;
         }
 
         /// <summary>

@@ -33,8 +33,7 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                Guid qrCodeGuid = qrCodeId;
-                var data = await ApiClient.GetOrderByQrCodeAsync(qrCodeGuid.ToString());
+                var data = await ApiClient.GetOrderByQrCodeAsync(qrCodeId.ToString());
                 // Map the data
                 OrderSearchModel result = new OrderSearchModel { OrdersCount = 1, TotalCount = 1 };
 
@@ -45,16 +44,16 @@ namespace Syvelia.Mobile.Core.Services
                 // Order type id 2 is priced as fuel price times litres, and every other type uses
                 // the server's total amount. For example, a fuel price of 21.50 and 100 litres
                 // gives 2150.
-                if (data.Result.Order.OrderTypeId == 2)
+                if (data.Result.Order.OrderTypeId == (int)OrderTypeInternal.Service)
                 {
-                    amount = (double)(data.Result.Order.FuelPrice * data.Result.Order.Litres);
+                    amount = data.Result.Order.FuelPrice * data.Result.Order.Litres;
                     // The label is "R" followed by the double's default string form, with no fixed
                     // decimals, so 2150 shows as "R2150" and 2150.5 as "R2150.5".
                     price = "R" + amount;
                 }
                 else
                 {
-                    amount = (double)(data.Result.Order.TotalAmount);
+                    amount = data.Result.Order.TotalAmount;
                     price = "R" + amount;
                 }
 
@@ -126,14 +125,14 @@ namespace Syvelia.Mobile.Core.Services
                     double amount = 0.0;
                     // Same pricing rule as the QR code search: type id 2 multiplies fuel price by
                     // litres, and other types take the total amount.
-                    if (item.OrderTypeId == 2)
+                    if (item.OrderTypeId == (int)OrderTypeInternal.Service)
                     {
-                        amount = (double)(item.FuelPrice * item.Litres);
+                        amount = item.FuelPrice * item.Litres;
                         price = "R" + amount;
                     }
                     else
                     {
-                        amount = (double)(item.TotalAmount);
+                        amount = item.TotalAmount;
                         price = "R" + amount;
                     }
 
@@ -392,7 +391,7 @@ namespace Syvelia.Mobile.Core.Services
             {
                 // A null Url gives a null result, not an exception, so callers must check for
                 // null.
-                var qrCodeLink = await ApiClient.DownloadOrderQrCodeLinkAsync(qrCodeId, 1);
+                var qrCodeLink = await ApiClient.DownloadOrderQrCodeLinkAsync(qrCodeId, (int)OrderTypeInternal.Fuel);
 
                 if (qrCodeLink.Url != null)
                 {
@@ -493,7 +492,7 @@ namespace Syvelia.Mobile.Core.Services
             try
             {
                 // As with the other link methods, a null Url returns null.
-                var product = await ApiClient.InvoiceDownloadLinkAsync(orderId, 1);
+                var product = await ApiClient.InvoiceDownloadLinkAsync(orderId, (int)OrderTypeInternal.Fuel);
 
                 if (product.Url != null)
                 {

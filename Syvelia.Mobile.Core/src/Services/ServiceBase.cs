@@ -43,7 +43,7 @@ namespace Syvelia.Mobile.Core.Services
                 {
                     { "SYVELIA_ERROR_CODE",  syveliaErrorCode},
                     {"SYVELIA_USER_ID",  ec?.UserProfile?.Id.ToString()+ "," +
-                    ec?.UserProfile?.UserName?.ToString() + "," +
+                    ec?.UserProfile?.UserName + "," +
                     ec?.UserProfile?.UserType?.Name },
                     {"SYVELIA_SESSION", ec.SYVELIASessionId.ToString() },
                     {"DEVICE_ID", ec.GetDeviceId }
@@ -67,7 +67,7 @@ namespace Syvelia.Mobile.Core.Services
                 var info = new System.Collections.Generic.Dictionary<string, string>
                 {
                     {"SYVELIA_USER_ID",  ec?.UserProfile?.Id.ToString()+ "," +
-                    ec?.UserProfile?.UserName?.ToString() + "," +
+                    ec?.UserProfile?.UserName + "," +
                     ec?.UserProfile?.UserType?.Name },
                     {"EVENT_TYPE",  "BUTTON_CLICK"},
                     {"SYVELIA_SESSION", ec.SYVELIASessionId.ToString() },
@@ -95,7 +95,7 @@ namespace Syvelia.Mobile.Core.Services
                     {"EVENT_TYPE",  eventType},
                     {"DETAILS",  details},
                     {"SYVELIA_USER_ID",  ec?.UserProfile?.Id.ToString()+ "," +
-                    ec?.UserProfile?.UserName?.ToString() + "," +
+                    ec?.UserProfile?.UserName + "," +
                     ec?.UserProfile?.UserType?.Name },
                     {"SYVELIA_SESSION", ec.SYVELIASessionId.ToString() },
                     {"DEVICE_ID", ec.GetDeviceId }

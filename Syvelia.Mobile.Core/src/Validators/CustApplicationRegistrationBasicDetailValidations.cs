@@ -33,7 +33,7 @@ namespace Syvelia.Mobile.Core.Validators
         /// </summary>
         private bool BeAValidVatNumber(CustomerApplicationViewModel application)
         {
-            if (application.Application.ApplicationTypeId == 1)
+            if (application.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
             {
                 return true;
             }
@@ -47,7 +47,7 @@ namespace Syvelia.Mobile.Core.Validators
 
         private bool BeAValidDirectorName(CustomerApplicationViewModel application)
         {
-            if (application.Application.ApplicationTypeId == 1)
+            if (application.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
             {
                 return true;
             }
@@ -63,7 +63,7 @@ namespace Syvelia.Mobile.Core.Validators
         /// </summary>
         private bool BeAValidDirectorID(CustomerApplicationViewModel application)
         {
-            if (application.Application.ApplicationTypeId == 1)
+            if (application.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
             {
                 return true;
             }

@@ -190,7 +190,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                         // Strips spaces out of the code as typed, so a spaced-out entry such as
                         // "12  34" or "12 34" is validated as "1234".
                         OTP = OTP.Replace(" ", "");
-                        var tokenOriginal = await _identityService.ValidateOtp(OTP.ToString(), CustomerRegistration.EmailAddress);
+                        var tokenOriginal = await _identityService.ValidateOtp(OTP, CustomerRegistration.EmailAddress);
                         // A null result from ValidateOtp makes ToString throw, and the catch below
                         // then reports it as an OTP error.
                         Token = tokenOriginal.ToString();
@@ -1112,7 +1112,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         {
             // A non-business application has no contact screen, so the contact step falls through
             // to the document upload section.
-            if (Application.ApplicationTypeId != 2)
+            if (Application.ApplicationTypeId != (int)EnumCustomerApplicationType.BUSINESS)
             {
                 this.IsVisibleSteps = false;
                 this.IsVisibleSetPassword = false;

@@ -158,10 +158,6 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
 
                 OrderCountModel results = new OrderCountModel();
-                if(ec.UserProfile.UserTypeCategoriesResponse == null)
-                {
-                    UserTypeCategoriesResponse uRes = new UserTypeCategoriesResponse();
-                }
 
                 Samples.Clear();
                 int? customerId = null;

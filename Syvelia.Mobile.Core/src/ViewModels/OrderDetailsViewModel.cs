@@ -1021,7 +1021,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         {
             // Progress reports arrive as percentages and the bar uses a 0 to 1 scale. For example,
             // 45 becomes 0.45.
-            ProgressValue = ((double)value / 100);
+            ProgressValue = value / 100;
         }
         public async Task DownloadQRCodeAsync(bool shareQRCode)
         {
@@ -1086,9 +1086,6 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                         string outputPath = await _downloadService.DownloadFileAsync(FileDownload, progressIndicator, cts.Token);
 
-                        var mod = new ViewPdfModel();
-                        mod.FilePath = outputPath;
-                        mod.PdfViewType = Models.PdfViewType.VIEW_QRCODE;
                         await ShareQRCodeAsync(outputPath);
                     }
 

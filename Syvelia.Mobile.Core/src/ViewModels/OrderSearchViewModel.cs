@@ -174,12 +174,10 @@ namespace Syvelia.Mobile.Core.ViewModels
                 if (_orderTypes == null)
                 {
                     _orderTypes = new ObservableRangeCollection<LookupModel>();
-                    var fuelInternal = OrderTypeInternal.Fuel;
-                    var serviceInternal = OrderTypeInternal.Service;           
                     // Ids come from OrderTypeInternal but are cast to OrderType when searching, so
                     // the two enums must share these numeric values.
-                    _orderTypes.Add(new LookupModel { Id = (int)fuelInternal, Name = "Fuel Order" });
-                    _orderTypes.Add(new LookupModel { Id = (int)serviceInternal, Name = "Service Order" });
+                    _orderTypes.Add(new LookupModel { Id = (int)OrderTypeInternal.Fuel, Name = "Fuel Order" });
+                    _orderTypes.Add(new LookupModel { Id = (int)OrderTypeInternal.Service, Name = "Service Order" });
                     var all = new LookupModel { Id = (int)OrderType._3, Name = "All Order Types" };
                     _orderTypes.Add(all);
                     SelectedOrderType = all;

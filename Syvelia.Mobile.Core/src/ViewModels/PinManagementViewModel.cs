@@ -76,7 +76,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         public async Task TogglePasswordVisibilityAsync()
         {
             // The method has no await, so it completes synchronously.
-            IsPassword = IsPassword ? false : true;
+            IsPassword = !IsPassword;
         }
 
         public ObservableRangeCollection<PinHistoryModel> PinHistory

@@ -339,12 +339,12 @@ namespace Syvelia.Mobile.Core.ViewModels
                     _orderDirection.Add(new OrderDirection
                     {
                         Description = Direction.North.ToString(),
-                        Id = 1
+                        Id = (int)Direction.North
                     });
                     _orderDirection.Add(new OrderDirection
                     {
                         Description = Direction.South.ToString(),
-                        Id = 2
+                        Id = (int)Direction.South
                     });
                 }
 

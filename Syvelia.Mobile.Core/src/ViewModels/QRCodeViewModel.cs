@@ -80,8 +80,7 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                     // Text that does not parse as a GUID leaves guid at Guid.Empty. It then goes
                     // straight to the not-found dialog without calling the service.
-                    Guid guid = Guid.Empty;
-					Guid.TryParse(QRCodeId.ToString(), out guid);
+					Guid.TryParse(QRCodeId.ToString(), out Guid guid);
 
 					if (guid != Guid.Empty)
 					{

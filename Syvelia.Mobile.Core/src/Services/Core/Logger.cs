@@ -33,7 +33,7 @@ namespace Syvelia.Mobile.Core.Services.Core
             }
             else
             {
-                ErrorCode = errorCode.ToString();
+                ErrorCode = errorCode;
             }
             _loggerProperties = new Dictionary<string, object>()
             {

@@ -42,7 +42,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
                 var id = System.Guid.NewGuid().ToString().ToUpper().Substring(0, 5);                
                 var data = new Dictionary<string, string> {
                     { "SYVELIA_ERROR_CODE", id },
-                    { "SYVELIA_USER_ID", ec?.UserProfile?.Id + "," + ec?.UserProfile?.UserName?.ToString() + "," + ec?.UserProfile?.UserType?.Name },
+                    { "SYVELIA_USER_ID", ec?.UserProfile?.Id + "," + ec?.UserProfile?.UserName + "," + ec?.UserProfile?.UserType?.Name },
                     { "SYVELIA_SESSION",ec.SYVELIASessionId.ToString()},
                     { "DEVICE_ID",ec.GetDeviceId }
                 };
@@ -67,7 +67,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
                 var data = new Dictionary<string, string> {
                     { "EVENT_TYPE", eventType },
                     { "DETAILS", details },
-                    { "SYVELIA_USER_ID", ec?.UserProfile?.Id + "," + ec?.UserProfile?.UserName?.ToString() + "," + ec?.UserProfile?.UserType?.Name},
+                    { "SYVELIA_USER_ID", ec?.UserProfile?.Id + "," + ec?.UserProfile?.UserName + "," + ec?.UserProfile?.UserType?.Name},
                     { "SYVELIA_SESSION",ec.SYVELIASessionId.ToString()},
                     { "DEVICE_ID",ec.GetDeviceId }
                 };

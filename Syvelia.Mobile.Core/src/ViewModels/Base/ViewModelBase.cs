@@ -152,7 +152,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
                 // user id reads "Id,UserName,TypeName", with null parts left empty.
                 var properties = new Dictionary<string, string>
                 {
-                    { "SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName?.ToString()},{ec?.UserProfile?.UserType?.Name}" },
+                    { "SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName},{ec?.UserProfile?.UserType?.Name}" },
                     { "EVENT_TYPE", "PAGE_VIEW" },
                     {"SYVELIA_SESSION", ec.SYVELIASessionId.ToString()  },
                     {"DEVICE_ID", ec.GetDeviceId  }
@@ -214,7 +214,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
             {
                 var properties = new Dictionary<string, string>
                 {
-                    { "SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName?.ToString()},{ec?.UserProfile?.UserType?.Name}" },
+                    { "SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName},{ec?.UserProfile?.UserType?.Name}" },
                     { "EVENT_TYPE", "BUTTON_CLICK" },
                     {"SYVELIA_SESSION", ec.SYVELIASessionId.ToString()  },
                     {"DEVICE_ID", ec.GetDeviceId  }
@@ -236,7 +236,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
                 {
                     { "EVENT_TYPE", eventType },
                     { "DETAILS", details },
-                    {"SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName?.ToString()},{ec?.UserProfile?.UserType?.Name}" },
+                    {"SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName},{ec?.UserProfile?.UserType?.Name}" },
                     {"SYVELIA_SESSION", ec.SYVELIASessionId.ToString()  },
                     {"DEVICE_ID", ec.GetDeviceId  }
                 };
@@ -320,7 +320,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
                 var property = new Dictionary<string, string>
                 {
                     { "SYVELIA_ERROR_CODE", errorCode },
-                    {"SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName?.ToString()},{ec?.UserProfile?.UserType?.Name}" },
+                    {"SYVELIA_USER_ID", $"{ec?.UserProfile?.Id.ToString()},{ec?.UserProfile?.UserName},{ec?.UserProfile?.UserType?.Name}" },
                     {"SYVELIA_SESSION", $"{ec.SYVELIASessionId.ToString()}"  },
                     {"DEVICE_ID", $"{ec.GetDeviceId}"  }
                 };

@@ -204,7 +204,7 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
 
                 return;
             var viewModel = _container.Resolve(viewModelType);
-            ((BindableObject)view).BindingContext = viewModel;
+            view.BindingContext = viewModel;
         }
     }
 }
