@@ -40,11 +40,11 @@ namespace Syvelia.Mobile.Core
         /// Error reporting must never fail the app. A failure to resolve the service or to report
         /// is swallowed.
         /// </summary>
-        private static async void TrackError(Exception sender)
+        private static async void TrackError(Exception exception)
         {
             try
             {
-                ViewModelLocator.Resolve<ServiceBase>().TrackError(sender);
+                ViewModelLocator.Resolve<ServiceBase>().TrackError(exception);
             }
             catch (Exception)
             {

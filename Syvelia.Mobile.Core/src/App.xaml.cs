@@ -38,35 +38,35 @@ namespace Syvelia.Mobile.Core
 
                 AppCenterBase = ViewModelLocator.Resolve<AppCenterBase>();
 
-                var _vehicleService = ViewModelLocator.Resolve<IVehicleService>();
-                var _depotService = ViewModelLocator.Resolve<IDepotService>();
-                var _customerService = ViewModelLocator.Resolve<ICustomerService>();
-                var _orderService = ViewModelLocator.Resolve<IOrderService>();
+                var vehicleService = ViewModelLocator.Resolve<IVehicleService>();
+                var depotService = ViewModelLocator.Resolve<IDepotService>();
+                var customerService = ViewModelLocator.Resolve<ICustomerService>();
+                var orderService = ViewModelLocator.Resolve<IOrderService>();
                 // preload data
                 MessagingCenter.Subscribe<LoginViewModel>(this, "PRELOAD", async sender =>
                 {
-                    var _env = ViewModelLocator.Resolve<ExcecutionContext>();
-                    var _cacheService = ViewModelLocator.Resolve<CacheService>();
+                    var ec = ViewModelLocator.Resolve<ExcecutionContext>();
+                    var cacheService = ViewModelLocator.Resolve<CacheService>();
                     // The null-conditional chain yields null if the profile, customer or
                     // environment is missing, and then nothing is reloaded.
-                    int? customerid = _env?.UserProfile?.Customer?.Id;
+                    int? customerid = ec?.UserProfile?.Customer?.Id;
 
                     // Cached data is cleared on every login, including when no customer is known,
                     // so a previous user's vehicles, depots and drivers do not remain.
-                    _cacheService.GetVehiclesAsync.Clear();
-                    _cacheService.ApiDepotGetDepotsForCustomerGetAsync.Clear();
-                    _cacheService.GetCustomerDepots2Async.Clear();
-                    _cacheService.DriversAttendantsAsync.Attendants.Clear();
-                    _cacheService.DriversAttendantsAsync.Drivers.Clear();
+                    cacheService.GetVehiclesAsync.Clear();
+                    cacheService.ApiDepotGetDepotsForCustomerGetAsync.Clear();
+                    cacheService.GetCustomerDepots2Async.Clear();
+                    cacheService.DriversAttendantsAsync.Attendants.Clear();
+                    cacheService.DriversAttendantsAsync.Drivers.Clear();
 
                     // Reloading happens only for a known customer; otherwise the caches stay empty
                     // until the next PRELOAD.
                     if (customerid.HasValue)
                     {
-                        await _vehicleService.Vehicles(true, false);
-                        await _depotService.GetDepotInfo(false);
-                        await _customerService.GetCustomerDepotPricing(customerid, false);
-                        await _orderService.GetIssueDriversAttendants(0, false);
+                        await vehicleService.Vehicles(true, false);
+                        await depotService.GetDepotInfo(false);
+                        await customerService.GetCustomerDepotPricing(customerid, false);
+                        await orderService.GetIssueDriversAttendants(0, false);
                     }
                 });
 

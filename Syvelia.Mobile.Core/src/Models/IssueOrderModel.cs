@@ -252,7 +252,7 @@ namespace Syvelia.Mobile.Core.Models
         /// </summary>
         public double VarianceCalculation()
         {
-            double varCom = 0;
+            double variance = 0;
             if (ClosingLiters != null && OpeningLiters != null && LitresIssued != null)
             {
                 // The meter difference is worked out in int before the cast. In an unchecked
@@ -260,10 +260,10 @@ namespace Syvelia.Mobile.Core.Models
                 decimal diff = (decimal)LitresIssued.Value - (decimal)(ClosingLiters - OpeningLiters).Value;
 
                 // Truncate cuts toward zero, so -0.567 becomes -0.56, not -0.57.
-                varCom = (double)(Math.Truncate(diff * 100) / 100);
+                variance = (double)(Math.Truncate(diff * 100) / 100);
             }
-            IssueVariance = varCom;
-            return varCom;
+            IssueVariance = variance;
+            return variance;
         }
 
         public double IssueVariance

@@ -155,16 +155,14 @@ namespace Syvelia.Mobile.Core.Services
             var mapperConfiguration = configMapOrderListResponseToOrderSearchModel;
             var mapper = mapperConfiguration.CreateMapper();
 
-            var documents = new List<OrderSearchItemsModel>();
-            // Reuses the document variable names, but each item is an OrderResponse mapped to a
-            // search row.
-            foreach (var document in response.Orders)
+            var orders = new List<OrderSearchItemsModel>();
+            foreach (var order in response.Orders)
             {
-                var documentModel = mapper.Map<OrderSearchItemsModel>(document);
-                documents.Add(documentModel);
+                var orderItem = mapper.Map<OrderSearchItemsModel>(order);
+                orders.Add(orderItem);
             }
 
-            return documents;
+            return orders;
         }
     }
 }

@@ -40,9 +40,9 @@ namespace Syvelia.Mobile.Core.Services
                 if (CachingService.GetCustomerDepots2Async.Count == 0 || loadFromServer)
                 {
                     MobileCustomerDepotListQueryResponse customerDepotPricingList = await ApiClient.GetCustomerDepots2Async(customerId);
-                    var customerListApiResponseResult = customerDepotPricingList.Result;
+                    var depotPricingResult = customerDepotPricingList.Result;
 
-                    List<CustomerDepotPriceModel> customerDepotPriceModels = PropertyMapper.MapMobileCustomerDepotResponseToCustomerDepotPriceModel(customerListApiResponseResult);
+                    List<CustomerDepotPriceModel> customerDepotPriceModels = PropertyMapper.MapMobileCustomerDepotResponseToCustomerDepotPriceModel(depotPricingResult);
                     // Results are sorted by depot name before caching, so cached reads come back
                     // in the same order.
                     customerDepotPriceModels = customerDepotPriceModels.OrderBy(t => t.DepotName).ToList();
@@ -70,20 +70,20 @@ namespace Syvelia.Mobile.Core.Services
                     customerId = ec.UserProfile.Customer.Id;
                 }
 
-                CustomerEvoAccountDetailsQueryResponse customerListApiResponse = await ApiClient.GetCustomerEvoAccountDetailsAsync(customerId);
-                bool isForeignCustomer = customerListApiResponse.Result.IsForeignCurrencyAccount;
-                string currencyCode = customerListApiResponse.Result.IsForeignCurrencyAccount ? "$ " : "R ";
+                CustomerEvoAccountDetailsQueryResponse accountDetailsResponse = await ApiClient.GetCustomerEvoAccountDetailsAsync(customerId);
+                bool isForeignCustomer = accountDetailsResponse.Result.IsForeignCurrencyAccount;
+                string currencyCode = accountDetailsResponse.Result.IsForeignCurrencyAccount ? "$ " : "R ";
 
-                double creditLimit = customerListApiResponse.Result.CreditLimit;
+                double creditLimit = accountDetailsResponse.Result.CreditLimit;
                 // The ledger balance is shown with its sign flipped. The raw value is kept for the
                 // credit sums below.
-                double ledgerBalance = this.InverseAmount(customerListApiResponse.Result.AccountBalance);
-                double rawLedgerBalance = customerListApiResponse.Result.AccountBalance;
-                double approvedNotIssued = customerListApiResponse.Result.ApprovedOrdersTotal;                
-                double issuedNotInvoiced = customerListApiResponse.Result.IssuedNotInvoiceTotal;
-                double orderPendingCancel = customerListApiResponse.Result.OrderPendingCancellation;
-                double amountToReleaseOrders = customerListApiResponse.Result.PendinOrdersTotal;
-                double paidNotProcessed = customerListApiResponse.Result.UnprocessedPayments.GetValueOrDefault();
+                double ledgerBalance = this.InverseAmount(accountDetailsResponse.Result.AccountBalance);
+                double rawLedgerBalance = accountDetailsResponse.Result.AccountBalance;
+                double approvedNotIssued = accountDetailsResponse.Result.ApprovedOrdersTotal;                
+                double issuedNotInvoiced = accountDetailsResponse.Result.IssuedNotInvoiceTotal;
+                double orderPendingCancel = accountDetailsResponse.Result.OrderPendingCancellation;
+                double amountToReleaseOrders = accountDetailsResponse.Result.PendinOrdersTotal;
+                double paidNotProcessed = accountDetailsResponse.Result.UnprocessedPayments.GetValueOrDefault();
 
                 // Example: limit 1000, raw ledger 200, issued 100, approved 50, pending cancel 0
                 // gives 650. Then 30 to release and 20 paid-but-unprocessed give available credit
@@ -94,7 +94,7 @@ namespace Syvelia.Mobile.Core.Services
                 // Foreign accounts use three decimals with no grouping. Other accounts use
                 // current-culture grouping with two decimals, e.g. 1234.5 becomes "1,234.50" in an
                 // en-US culture.
-                CustomerAccountDetailModel customerListApiResponse2 = new CustomerAccountDetailModel
+                CustomerAccountDetailModel accountDetail = new CustomerAccountDetailModel
                 {
                     CreditLimit = isForeignCustomer ? string.Format("{0:0.000}",creditLimit) : string.Format(CultureInfo.CurrentCulture, "{0:0,0.00}", creditLimit),
                     LedgerBalance = isForeignCustomer ? string.Format("{0:0.000}",ledgerBalance) : string.Format(CultureInfo.CurrentCulture, "{0:0,0.00}", ledgerBalance),
@@ -106,7 +106,7 @@ namespace Syvelia.Mobile.Core.Services
                     PaidNotProcessed = isForeignCustomer ? string.Format("{0:0.000}",paidNotProcessed) : string.Format(CultureInfo.CurrentCulture, "{0:0,0.00}", paidNotProcessed),
                     Currency = currencyCode
                 };
-                return customerListApiResponse2;
+                return accountDetail;
 
             }
             catch (Exception exception)

@@ -108,7 +108,7 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                var res = new PinAddRequest()
+                var request = new PinAddRequest()
                 {
                     IpAddress = GetLocalAddress(),
                     Pin = pin,
@@ -116,7 +116,7 @@ namespace Syvelia.Mobile.Core.Services
                     Username = username
 
                 };
-                await ApiClient.PinAddAsync(res);
+                await ApiClient.PinAddAsync(request);
             }
             catch (Exception ex)
             {
@@ -204,13 +204,13 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                var res = new ValidateOtpRequest()
+                var request = new ValidateOtpRequest()
                 {
                     Otp = otp,
                     EmailAddress = email
                 };
-                var com = await ApiClient.ValidateOtpAsync(res);
-                return com.Result.TokenKey;
+                var response = await ApiClient.ValidateOtpAsync(request);
+                return response.Result.TokenKey;
             }
             catch (Exception ex)
             {

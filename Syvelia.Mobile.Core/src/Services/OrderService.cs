@@ -422,15 +422,15 @@ namespace Syvelia.Mobile.Core.Services
         {
             try
             {
-                var documents = await ApiClient.DownloadOrderVoucherLinkAsync(orderId, null);
+                var voucherLink = await ApiClient.DownloadOrderVoucherLinkAsync(orderId, null);
 
-                if (documents.Url != null)
+                if (voucherLink.Url != null)
                 {
                     var doc = new FileDownloadModel()
                     {
-                        URL = documents.Url,
+                        URL = voucherLink.Url,
                         Size = -1,
-                        FileName = documents.FileName
+                        FileName = voucherLink.FileName
                     };
                     return doc;
 
@@ -492,15 +492,15 @@ namespace Syvelia.Mobile.Core.Services
             try
             {
                 // As with the other link methods, a null Url returns null.
-                var product = await ApiClient.InvoiceDownloadLinkAsync(orderId, (int)OrderTypeInternal.Fuel);
+                var invoiceLink = await ApiClient.InvoiceDownloadLinkAsync(orderId, (int)OrderTypeInternal.Fuel);
 
-                if (product.Url != null)
+                if (invoiceLink.Url != null)
                 {
                     var doc = new FileDownloadModel()
                     {
-                        URL = product.Url,
-                        Size = product.Size,
-                        FileName = product.FileName
+                        URL = invoiceLink.Url,
+                        Size = invoiceLink.Size,
+                        FileName = invoiceLink.FileName
                     };
                     return doc;
 
@@ -718,7 +718,7 @@ namespace Syvelia.Mobile.Core.Services
         /// <param name="mode">Mode.</param>
         public async Task<MemoryStream> UploadVoucher(int orderId, MediaMode mode)
         {
-            MediaFile filePath = null;
+            MediaFile photo = null;
 
             try
             {
@@ -736,7 +736,7 @@ namespace Syvelia.Mobile.Core.Services
                 {
                     TrackEventButtonClick("TAKE_PICTURE_PRE");
 
-                    filePath =
+                    photo =
                         await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions
                         { Directory = "SYVELIA", Name = fileName });
 
@@ -744,23 +744,23 @@ namespace Syvelia.Mobile.Core.Services
                 }
                 else if (mode == MediaMode.GALLERY_UPLOAD)
                 {
-                    filePath = await CrossMedia.Current.PickPhotoAsync();
+                    photo = await CrossMedia.Current.PickPhotoAsync();
                 }
 
                 // Null here means the user cancelled, or the mode was neither camera nor gallery.
-                if (filePath == null) return null;
+                if (photo == null) return null;
 
                 // The folder is stored only once, from the first camera photo. It is worked out by
                 // taking the file name out of the saved photo path.
                 if (mode == MediaMode.CAMERA_UPLOAD && Preferences.Get("voucher_images_root", string.Empty) == string.Empty)
                 {
-                    Preferences.Set("voucher_images_root", filePath.Path.Replace(fileName, string.Empty));
+                    Preferences.Set("voucher_images_root", photo.Path.Replace(fileName, string.Empty));
                 }
                 byte[] binaries;
 
                 using (var memoryStream = new MemoryStream())
                 {
-                    filePath.GetStream().CopyTo(memoryStream);
+                    photo.GetStream().CopyTo(memoryStream);
                     binaries = memoryStream.ToArray();
                 }
 
@@ -780,7 +780,7 @@ namespace Syvelia.Mobile.Core.Services
                 // A fresh copy of the photo is returned to the caller, which owns and must dispose
                 // the stream.
                 MemoryStream memStream = new MemoryStream();
-                filePath.GetStream().CopyTo(memStream);
+                photo.GetStream().CopyTo(memStream);
                 memStream.Position = 0;
 
                 return memStream;

@@ -110,13 +110,13 @@ namespace Syvelia.Mobile.Core.Services
         /// <summary>
         /// Maps transport layer errors to user visible service exceptions
         /// </summary>
-        /// <param name="Exception">The exception thrown by the service</param>
+        /// <param name="exception">The exception thrown by the service</param>
         /// <returns>Returns a language resolved Service Exception which can be shown to the user</returns>
-        internal async Task<ServiceException> HandleServicesError(Exception Exception)
+        internal async Task<ServiceException> HandleServicesError(Exception exception)
         {
             // Only one level is unwrapped: the inner exception is classified when present,
             // otherwise the exception itself.
-            Exception exc = Exception.InnerException == null ? Exception : Exception.InnerException;
+            Exception exc = exception.InnerException == null ? exception : exception.InnerException;
             TrackError(exc);
 
             switch (exc)

@@ -63,7 +63,7 @@ namespace Syvelia.Mobile.Core.Services
             }
             // Duplicates by VRN are removed keeping the first in VRN order, then the result is
             // re-sorted by descending Id.
-            return models.Distinct(new Compare()).OrderByDescending(t => t.Id).ToList();
+            return models.Distinct(new VehicleVrnComparer()).OrderByDescending(t => t.Id).ToList();
         }
 
         public async Task AddVehicle(VehicleModel model)
@@ -113,7 +113,7 @@ namespace Syvelia.Mobile.Core.Services
     /// Treats two vehicles as the same when their trimmed VRNs match; two null VRNs also count as
     /// equal.
     /// </summary>
-    class Compare : IEqualityComparer<VehicleModel>
+    class VehicleVrnComparer : IEqualityComparer<VehicleModel>
     {
         // Vehicles are equal if their vrn is equal.
         public bool Equals(VehicleModel x, VehicleModel y)

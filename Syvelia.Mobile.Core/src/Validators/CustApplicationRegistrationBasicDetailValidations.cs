@@ -31,29 +31,29 @@ namespace Syvelia.Mobile.Core.Validators
         /// A blank VAT number is allowed; one that is given needs at least 4 characters, so "123"
         /// fails and "1234" passes.
         /// </summary>
-        private bool BeAValidVatNumber(CustomerApplicationViewModel application)
+        private bool BeAValidVatNumber(CustomerApplicationViewModel vm)
         {
-            if (application.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
+            if (vm.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
             {
                 return true;
             }
             else
             {
-                return (string.IsNullOrEmpty(application.Application.VatNumber) ||
-                    (!string.IsNullOrEmpty(application.Application.VatNumber) &&
-                    application.Application.VatNumber.Length >= 4));
+                return (string.IsNullOrEmpty(vm.Application.VatNumber) ||
+                    (!string.IsNullOrEmpty(vm.Application.VatNumber) &&
+                    vm.Application.VatNumber.Length >= 4));
             }
         }
 
-        private bool BeAValidDirectorName(CustomerApplicationViewModel application)
+        private bool BeAValidDirectorName(CustomerApplicationViewModel vm)
         {
-            if (application.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
+            if (vm.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
             {
                 return true;
             }
             else
             {
-                return (!string.IsNullOrEmpty(application.Application.DirectorName));
+                return (!string.IsNullOrEmpty(vm.Application.DirectorName));
             }
         }
 
@@ -61,16 +61,16 @@ namespace Syvelia.Mobile.Core.Validators
         /// The director ID is required here, unlike the VAT number, and needs at least 5
         /// characters.
         /// </summary>
-        private bool BeAValidDirectorID(CustomerApplicationViewModel application)
+        private bool BeAValidDirectorID(CustomerApplicationViewModel vm)
         {
-            if (application.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
+            if (vm.Application.ApplicationTypeId == (int)Models.EnumCustomerApplicationType.PERSONAL)
             {
                 return true;
             }
             else
             {
-                return (!string.IsNullOrEmpty(application.Application.DirectorID) &&
-                    application.Application.DirectorID.Length >= 5);
+                return (!string.IsNullOrEmpty(vm.Application.DirectorID) &&
+                    vm.Application.DirectorID.Length >= 5);
             }
         }
     }

@@ -284,7 +284,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         /// The parameter names the document and the source: PICK reads a file through the identity
         /// service, and CAPTURE uses the camera. An unknown value uploads nothing.
         /// </summary>
-        public async Task PickFileAsync(string param)
+        public async Task PickFileAsync(string uploadType)
         {
             try
             {
@@ -293,16 +293,16 @@ namespace Syvelia.Mobile.Core.ViewModels
                 var base64 = string.Empty;
                 var docType = DocumentTypes.CK_DOCUMENT;
                 FileDownloadModel toUpload;
-                if (param == "CK12PICK")
+                if (uploadType == "CK12PICK")
                 {
                     docType = DocumentTypes.CK_DOCUMENT;
                     toUpload = await _identityService.PickFile();
                     if (await FileSizeLimitMessage(toUpload)) { 
                         // The upload name is the parameter, the form id and the picked file name,
                         // for example "CK12PICK_42_doc.pdf" for form 42.
-                        base64 = toUpload.Base64; var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id); Ck12Upload = resp; }
+                        base64 = toUpload.Base64; var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, uploadType + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id); Ck12Upload = resp; }
                 }
-                else if (param == "CK12CAPTURE")
+                else if (uploadType == "CK12CAPTURE")
                 {
                     docType = DocumentTypes.CK_DOCUMENT;
                     // Camera captures skip the size check applied to picked files.
@@ -310,35 +310,35 @@ namespace Syvelia.Mobile.Core.ViewModels
                     // Captured photos get a fixed ".jpg" name, for example "CK12CAPTURE_42.jpg".
                     // Because of this, a repeat capture for the same form and type reuses the same
                     // name.
-                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
+                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, uploadType + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
                     Ck12Upload = resp;
                 }
-                else if (param == "DIRIDCAPTURE")
+                else if (uploadType == "DIRIDCAPTURE")
                 {
                     docType = DocumentTypes.IDENTIFICATION;
                     base64 = await _identityService.GalaryPickOrCapture(Application.ApplicationFormId.ToString(), MediaMode.CAMERA_UPLOAD);
-                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
+                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, uploadType + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
                     DirIdUpload = resp;
                 }
-                else if (param == "DIRIDPICK")
+                else if (uploadType == "DIRIDPICK")
                 {
                     docType = DocumentTypes.IDENTIFICATION;
                     toUpload = await _identityService.PickFile();
                     if (await FileSizeLimitMessage(toUpload))
                     { 
                         base64 = toUpload.Base64;
-                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id);
+                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, uploadType + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id);
                         DirIdUpload = resp;
                     }
                 }
-                else if (param == "FICACAPTURE")
+                else if (uploadType == "FICACAPTURE")
                 {
                     docType = DocumentTypes.PROOF_OF_ADDRESS;
                     base64 = await _identityService.GalaryPickOrCapture(Application.ApplicationFormId.ToString(), MediaMode.CAMERA_UPLOAD);
-                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
+                    var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, uploadType + "_" + Application.ApplicationFormId.ToString() + ".jpg", ec.UserProfile.Id);
                     FicaUpload = resp;
                 }
-                else if (param == "FICAPICK")
+                else if (uploadType == "FICAPICK")
                 {
                     docType = DocumentTypes.PROOF_OF_ADDRESS;
                     toUpload = await _identityService.PickFile();
@@ -346,7 +346,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                     if (await FileSizeLimitMessage(toUpload))
                     { 
                         base64 = toUpload.Base64;
-                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, param + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id);
+                        var resp = await _identityService.RegisterCustomerDocuments(Application.ApplicationFormId, base64, docType, uploadType + "_" + Application.ApplicationFormId.ToString() + "_" + toUpload.FileName, ec.UserProfile.Id);
                         FicaUpload = resp;
                     }
                 }

@@ -160,7 +160,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             IsPassword = !IsPassword;
         }
 
-        public async Task StartCustomerApplicationAsync(CustomerApplicationSteps step, string param)
+        public async Task StartCustomerApplicationAsync(CustomerApplicationSteps step, string source)
         {
             try
             {
@@ -173,7 +173,7 @@ namespace Syvelia.Mobile.Core.ViewModels
                 InitCustomerApplication initCustomerApplication = new InitCustomerApplication
                 {
                     Step = step,
-                    Source = param,
+                    Source = source,
                 };
 
                 await NavigationService.PushAsync<CustomerApplicationViewModel>(initCustomerApplication);

@@ -649,10 +649,10 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 if (OrderDetail.RequestedCancellationReasonId.HasValue && CancellationReasons != null)
                 {
-                    var defaultStringvalue = CancellationReasons.FirstOrDefault(t=> t.Id == OrderDetail.RequestedCancellationReasonId);
-                    if (defaultStringvalue != null)
+                    var reason = CancellationReasons.FirstOrDefault(t=> t.Id == OrderDetail.RequestedCancellationReasonId);
+                    if (reason != null)
                     {
-                        _requestCancellationReason = defaultStringvalue.Value;
+                        _requestCancellationReason = reason.Value;
                         ShowRequestCancellationReason = true;
                     }
                 }
@@ -687,10 +687,10 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 if (OrderDetail.CancellationReasonId.HasValue && CancellationReasons != null)
                 {
-                    var defaultStringvalue = CancellationReasons.FirstOrDefault(t => t.Id == OrderDetail.CancellationReasonId);
-                    if (defaultStringvalue != null)
+                    var reason = CancellationReasons.FirstOrDefault(t => t.Id == OrderDetail.CancellationReasonId);
+                    if (reason != null)
                     {
-                        _CancellationReason = defaultStringvalue.Value;
+                        _CancellationReason = reason.Value;
                         ShowCancellationReason = true;
                     }
                 }
@@ -1672,8 +1672,8 @@ namespace Syvelia.Mobile.Core.ViewModels
 
                 // Seeds VoucherCount from the number of stored voucher links, so
                 // VoucherCaptureSettings can show the matching view buttons once the order loads.
-                var vouchernumbers = await _orderService.GetMultipleVoucherDownloadLinksCode(SelectedOrder.Id);
-                VoucherCount = vouchernumbers.Count();
+                var voucherLinks = await _orderService.GetMultipleVoucherDownloadLinksCode(SelectedOrder.Id);
+                VoucherCount = voucherLinks.Count();
             }
             catch (Exception ex)
             {

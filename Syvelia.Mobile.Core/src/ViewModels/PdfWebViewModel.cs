@@ -40,7 +40,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         private HtmlWebViewSource _viewSource = new HtmlWebViewSource();
         private string _webViewSource, _backgroundColor, _TextColor;
         private bool _ShowPrivacy, _ShowTerms;
-        private bool _CanAgreeTerms, _CanAgreeTermsChecked, _isVoucherVisible, _isInvoiceVisible, _isPdfViewerVisible;
+        private bool _CanAgreeTerms, _CanAgreeTermsChecked, _isVoucherVisible, _isImageView, _isPdfViewerVisible;
         private Stream _documentStream;
         PdfViewType _viewType;
         double _pdfViewerHeight;
@@ -219,20 +219,20 @@ namespace Syvelia.Mobile.Core.ViewModels
         }
 
         /// <summary>
-        /// Backed by _isInvoiceVisible. It toggles the HTML view used for terms, privacy, QR codes
+        /// Backed by _isImageView. It toggles the HTML view used for terms, privacy, QR codes
         /// and image vouchers.
         /// </summary>
         public bool IsImageView
         {
-            get => _isInvoiceVisible;
+            get => _isImageView;
             set
             {
-                if (_isInvoiceVisible == value)
+                if (_isImageView == value)
                 {
                     return;
                 }
 
-                _isInvoiceVisible = value;
+                _isImageView = value;
                 RaisePropertyChanged(() => IsImageView);
             }
         }

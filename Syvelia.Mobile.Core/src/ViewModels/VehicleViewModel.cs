@@ -24,7 +24,7 @@ namespace Syvelia.Mobile.Core.ViewModels
         private VehicleModel _vehicle = new VehicleModel() { Active = true };
         private readonly IVehicleService _vehicleService;
         private readonly VehicleValidator _validations;
-        private bool _anEditVRN = false;
+        private bool _canEditVRN = false;
         private VehicleSearchItemsModel _selectedVehicle;
 
         public ICommand AddVehicleCommand =>
@@ -42,15 +42,15 @@ namespace Syvelia.Mobile.Core.ViewModels
 
         public bool CanEditVRN
         {
-            get => _anEditVRN;
+            get => _canEditVRN;
             set
             {
-                if (_anEditVRN == value)
+                if (_canEditVRN == value)
                 {
                     return;  // avoid change notification when equal            
                 }
 
-                _anEditVRN = value;
+                _canEditVRN = value;
                 RaisePropertyChanged(() => CanEditVRN);
             }
         }

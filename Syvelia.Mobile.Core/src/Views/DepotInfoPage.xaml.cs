@@ -69,9 +69,9 @@ namespace Syvelia.Mobile.Core.Views
 
         private void AutoSuggestBox_SuggestionChosen(dotMorten.Xamarin.Forms.AutoSuggestBox sender, dotMorten.Xamarin.Forms.AutoSuggestBoxSuggestionChosenEventArgs e)
         {
-            var selectedDepot = vm.Depots.Single(t => t.Id == ((Models.DepotModel)e.SelectedItem).Id).Name;
+            var selectedDepotName = vm.Depots.Single(t => t.Id == ((Models.DepotModel)e.SelectedItem).Id).Name;
 
-            sender.Text = selectedDepot;
+            sender.Text = selectedDepotName;
 
             // Focus moves to the hidden entry, so the search box loses focus.
             typeaheadplaceholder.Focus();

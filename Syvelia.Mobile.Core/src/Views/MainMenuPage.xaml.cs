@@ -13,8 +13,8 @@ namespace Syvelia.Mobile.Core.Views
         {
             InitializeComponent();
             // InitializeComponent runs before the view model is set.
-            var binding = Syvelia.Mobile.Core.ViewModels.Base.ViewModelLocator.Resolve<ViewModels.MainMenuViewModel>();
-            BindingContext = binding;
+            var mainMenuViewModel = Syvelia.Mobile.Core.ViewModels.Base.ViewModelLocator.Resolve<ViewModels.MainMenuViewModel>();
+            BindingContext = mainMenuViewModel;
         }
     }
 }

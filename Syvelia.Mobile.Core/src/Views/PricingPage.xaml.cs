@@ -42,10 +42,10 @@ namespace Syvelia.Mobile.Core.Views
         {
             // vm is only set here, so QuerySubmitted relies on the box having been focused first.
             vm = (PricingViewModel)BindingContext;
-            AutoSuggestBox deb = sender as AutoSuggestBox;
-            deb.ItemsSource = vm.Customers;
-            deb.PlaceholderText = "";
-            deb.DisplayMemberPath = "Name";
+            AutoSuggestBox autoSuggestBox = sender as AutoSuggestBox;
+            autoSuggestBox.ItemsSource = vm.Customers;
+            autoSuggestBox.PlaceholderText = "";
+            autoSuggestBox.DisplayMemberPath = "Name";
         }
 
         private void AutoSuggestBox_QuerySubmitted(object sender, AutoSuggestBoxQuerySubmittedEventArgs e)

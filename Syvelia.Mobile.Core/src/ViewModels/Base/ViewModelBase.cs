@@ -92,28 +92,28 @@ namespace Syvelia.Mobile.Core.ViewModels.Base
 
         public async Task ViewSupportVideoAsync(object helpType)
         {
-            var screenToShow = new Uri("https://www.youtube.com/watch?v=Jc6yEi7niTE&t");
+            var helpVideoUri = new Uri("https://www.youtube.com/watch?v=Jc6yEi7niTE&t");
 
             // The command parameter is parsed through ToString, so a numeric string works;
             // non-numeric text throws FormatException. Values not listed below open nothing.
-            var instEnum = (HelpTypes)int.Parse(helpType.ToString());
+            var requestedHelp = (HelpTypes)int.Parse(helpType.ToString());
 
-            switch (instEnum)
+            switch (requestedHelp)
             {
                 case HelpTypes.TRAILER_DOC:
-                    Launcher.OpenAsync(screenToShow);
+                    Launcher.OpenAsync(helpVideoUri);
                     break;
                 case HelpTypes.ABOUT_APP:
-                    Launcher.OpenAsync(screenToShow);
+                    Launcher.OpenAsync(helpVideoUri);
                     break;
                 case HelpTypes.ORDERDETAILS:
-                    Launcher.OpenAsync(screenToShow);
+                    Launcher.OpenAsync(helpVideoUri);
                     break;
                 case HelpTypes.NEW_ORDERS:
-                    Launcher.OpenAsync(screenToShow);
+                    Launcher.OpenAsync(helpVideoUri);
                     break;
                 case HelpTypes.PROFILE:
-                    Launcher.OpenAsync(screenToShow);
+                    Launcher.OpenAsync(helpVideoUri);
                     break;
                 default:
                     break;
