@@ -63,10 +63,16 @@ namespace Syvelia.Mobile.Core
                     // until the next PRELOAD.
                     if (customerid.HasValue)
                     {
-                        await vehicleService.Vehicles(true, false);
-                        await depotService.GetDepotInfo(false);
-                        await customerService.GetCustomerDepotPricing(customerid, false);
-                        await orderService.GetIssueDriversAttendants(0, false);
+                        try
+                        {
+                            await vehicleService.Vehicles(true, false);
+                            await depotService.GetDepotInfo(false);
+                            await customerService.GetCustomerDepotPricing(customerid, false);
+                            await orderService.GetIssueDriversAttendants(0, false);
+                        }
+                        catch (System.Exception)
+                        {
+                        }
                     }
                 });
 

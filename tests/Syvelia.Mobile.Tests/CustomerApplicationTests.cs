@@ -61,6 +61,11 @@ namespace Syvelia.Mobile.Tests
             app.Tap(login.ContinueCustomerApplicationCommand, "forgotpassword");
             var vm = await app.ShownAsync<CustomerApplicationPage, CustomerApplicationViewModel>();
             Assert.Equal("Forgot Password", app.Get(() => vm.StepText));
+            // An email the backend does not know: the request fails and the step stays.
+            app.Do(() => vm.CustomerRegistration.EmailAddress = "nobody@example.com");
+            app.Tap(vm.VerifyOTP);
+            Assert.Equal("Error requesting OTP, please try again.", await app.DialogAsync());
+            Assert.Equal(CustomerApplicationSteps.CONTINUE_APPLICATION, app.Get(() => vm.CurrentStep));
             app.Do(() =>
             {
                 vm.CustomerRegistration.EmailAddress = "applicant@example.com";

@@ -103,6 +103,32 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal(new[] { "N 1234 W" }, vehicles.Select(v => v.Vrn));
         }
 
+        // The App's PRELOAD handler: the user logs out as the dashboard appears, while the login's preload still
+        // runs, so its later calls are refused; the failure is caught and the next login works.
+        [Fact]
+        public async Task LogoutWhileThePreloadRunsCrashesNothing()
+        {
+            using var app = AppSession.Start();
+            var loggedOut = false;
+            void LogOut(Page page)
+            {
+                if (page is DashboardPage && !loggedOut)
+                {
+                    loggedOut = true;
+                    app.Menu("Logout");
+                }
+            }
+            app.Host.PageShown += LogOut;
+            await app.LoginAsync("customer");
+            await app.UntilAsync(() => loggedOut && app.Shown is LoginPage, "logged out");
+            app.Host.PageShown -= LogOut;
+            await Task.Delay(500);
+            Assert.Empty(app.Host.Errors);
+            await app.LoginAsync("customer");
+            await app.PageAsync<DashboardPage>();
+            await app.PreloadedAsync();
+        }
+
         [Fact]
         public async Task ContactUsReachesTheBackend()
         {

@@ -5,7 +5,9 @@ using System.Threading.Tasks;
 using Rg.Plugins.Popup.Services;
 using Syvelia.Mobile.Core;
 using Syvelia.Mobile.Core.Models;
+using Syvelia.Mobile.Core.Services;
 using Syvelia.Mobile.Core.ViewModels;
+using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Views;
 using Xamarin.Forms;
 using Xunit;
@@ -86,7 +88,8 @@ namespace Syvelia.Mobile.Tests
 
             await SearchAsync(app, search, () => search.SelectedOrderType = search.OrderTypes.Single(t => t.Name == "Service Order"));
             Assert.Equal(Held(app, o => o.Customer.Id == 1 && o.OrderTypeId == 2), Numbers(app, search));
-            app.Do(() => search.SelectedOrderType = search.OrderTypes.Single(t => t.Name == "All Order Types"));
+            await SearchAsync(app, search, () => search.SelectedOrderType = search.OrderTypes.Single(t => t.Name == "All Order Types"));
+            Assert.Equal(Held(app, o => o.Customer.Id == 1).Take(10), Numbers(app, search));
 
             // The VRN box looks the typed text up, then the chosen vehicle filters the orders.
             app.Do(() => search.TypedText = "654");
@@ -220,6 +223,20 @@ namespace Syvelia.Mobile.Tests
             Assert.IsType(page, app.Shown);
         }
 
+        // An order awaiting approval that fails to load (the session expired) shows the error and opens nothing.
+        [Fact]
+        public async Task ApprovalOrderThatFailsToLoadShowsTheError()
+        {
+            using var app = AppSession.Start();
+            var search = await HistoryAsync(app, "depot.manager");
+            await SearchAsync(app, search, () => { search.SearchText = "PO-7004"; search.SearchOrderCommand.Execute(null); });
+            app.Do(() => ViewModelLocator.Resolve<ExcecutionContext>().AuthToken = "expired");
+            TapRow(app, search, "PO-7004");
+            Assert.Equal("Token Expired(401)", await app.DialogAsync());
+            Assert.IsType<OrderSearchPage>(app.Shown);
+            Assert.Empty(app.Host.Errors);
+        }
+
         static async Task<ZXingScannerView> ScannerAsync(AppSession app, string user)
         {
             await LoginAsync(app, user);
@@ -279,6 +296,12 @@ namespace Syvelia.Mobile.Tests
             var details = await app.ShownAsync<OrderDetailsPage, OrderDetailsViewModel>();
             await app.UntilAsync(() => details.OrderDetail?.Id == id && details.OrderDetail.OrderNumber == "PO-7002", "redirected order");
             Assert.Equal("", await Xamarin.Essentials.SecureStorage.GetAsync("redirectorder"));
+
+            // The redirected order carries its QR code: View QR opens it.
+            app.Tap(details.DownloadQRCodeCommand);
+            var viewer = await app.ShownAsync<PdfWebPage, PdfWebViewModel>();
+            await app.UntilAsync(() => viewer.IsImageView, "QR image shown");
+            Assert.EndsWith("QR_1002.png", app.Get(() => viewer.ViewSource.Html).Split('\'').Single(p => p.StartsWith("http")));
         }
     }
 }

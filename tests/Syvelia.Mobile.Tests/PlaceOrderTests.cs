@@ -47,6 +47,9 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal("R 8580", app.Get(() => vm.PlaceOrder.TotalPrice));
             app.Do(() => TypeLitres(page, 200));
             Assert.Equal("R 4290", app.Get(() => vm.PlaceOrder.TotalPrice));
+            app.Do(() => vm.SelectedDepot = vm.Depots.Single(d => d.Name == "Harrismith Depot"));
+            app.Do(() => TypeLitres(page, 700));
+            Assert.Equal("R 14770", app.Get(() => vm.PlaceOrder.TotalPrice));
             app.Do(() => vm.SelectedDepot = null);
             Assert.Equal("", app.Get(() => vm.PlaceOrder.TotalPrice));
             app.Do(() => vm.SelectedDepot = vm.Depots.Single(d => d.Name == "Beaufort West Depot"));
@@ -119,20 +122,28 @@ namespace Syvelia.Mobile.Tests
             Assert.Equal((OrderTypeInternal.Service, "AdBlue", "Harrismith Depot", 40d), (order.OrderType, order.Category, order.DepotName, order.OrderedQuantity));
         }
 
+        // After an order placed from the menu, the app lands on Order History; a replacement from there is a new order.
         [Fact]
         public async Task ReplacementOrderIsPlacedFromOrderHistoryAndClosesTheOldOne()
         {
-            using var app = AppSession.Start();
-            await app.LoginAsync("customer");
-            await app.PageAsync<DashboardPage>();
-            app.Menu("Order History");
-            var history = await app.ShownAsync<OrderSearchPage, OrderSearchViewModel>();
-            await app.UntilAsync(() => !history.IsBusy && history.AllOrders.Any(o => o.OrderNumber == "PO-6996"), "the order to replace");
-            var old = app.Get(() => history.AllOrders.Single(o => o.OrderNumber == "PO-6996"));
+            var (app, page, vm) = await OpenAsync("customer");
+            using var _ = app;
+            app.Do(() =>
+            {
+                vm.SelectedDepot = vm.Depots.Single(d => d.Name == "Harrismith Depot");
+                vm.SelectedVehicle = vm.Vehicles[0];
+                vm.PlaceOrder.OrderNumber = "PO-NEW";
+                TypeLitres(page, 100);
+            });
+            app.Tap(vm.PlaceOrderCommand);
+            Assert.Equal("Your order was placed successfully.", await app.DialogAsync());
+            var history = await HistoryAsync(app);
+            await SearchAsync(app, history, "PO-6996");
+            var old = app.Get(() => history.AllOrders.Single());
             app.Do(() => history.SelectedOrder = old);
 
-            var page = await app.PageAsync<PlaceOrderPage>();
-            var vm = app.Get(() => (PlaceOrderViewModel)page.BindingContext);
+            page = await app.PageAsync<PlaceOrderPage>();
+            vm = app.Get(() => (PlaceOrderViewModel)page.BindingContext);
             await app.UntilAsync(() => !vm.IsBusy && vm.SelectedVehicle != null, "the order to replace shown");
             Assert.Equal(("Midrand Depot", "ND 654-321", 700d, false, false, false),
                 app.Get(() => (vm.SelectedDepot.Name, vm.SelectedVehicle.Vrn, vm.PlaceOrder.Litres, vm.IsDepotSelectionEnabled, vm.IsVehicleEnabled, vm.IsEnabledOrderLitres)));
@@ -143,8 +154,14 @@ namespace Syvelia.Mobile.Tests
             var replacement = app.Get(() => history.AllOrders.First(o => o.OrderNumber == "PO-6996"));
             Assert.NotEqual(old.Id, replacement.Id);
             Assert.Equal(("Approved", 700d), (replacement.Status, replacement.OrderedQuantity));
-            app.Tap(history.OrderNextCommand);
-            await app.UntilAsync(() => !history.IsBusy && history.AllOrders.Any(o => o.Id == old.Id && o.Status == "Canceled"), "the old order cancelled");
+            await SearchAsync(app, history, "PO-6996");
+            Assert.Equal("Canceled", app.Get(() => history.AllOrders.Single(o => o.Id == old.Id).Status));
+        }
+
+        static async Task SearchAsync(AppSession app, OrderSearchViewModel history, string text)
+        {
+            app.Do(() => { history.SearchText = text; history.SearchOrderCommand.Execute(null); });
+            await app.UntilAsync(() => !history.IsBusy && history.AllOrders.All(o => o.OrderNumber == text) && history.AllOrders.Count > 0, "search " + text);
         }
 
         [Theory]

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using dotMorten.Xamarin.Forms;
 using Syvelia.Mobile.Core;
 using Syvelia.Mobile.Core.Models;
+using Syvelia.Mobile.Core.Resx;
 using Syvelia.Mobile.Core.Services;
 using Syvelia.Mobile.Core.Validators;
 using Syvelia.Mobile.Core.ViewModels;
@@ -202,6 +203,9 @@ namespace Syvelia.Mobile.Tests
             var vm = page.vm;
             await app.UntilAsync(() => vm.Depots.Count > 0, "depots loaded");
             Assert.Equal(new[] { "Beaufort West Depot", "Harrismith Depot", "Midrand Depot" }, app.Get(() => vm.Depots.Select(d => d.Name).ToArray()));
+            // The page opens on the first depot: its name in the box, its details shown.
+            await app.UntilAsync(() => Find<AutoSuggestBox>(page).Text == "Beaufort West Depot", "the first depot's name in the box");
+            Assert.Equal("Beaufort West Depot", app.Get(() => vm.SelectedDepot?.Name));
 
             Choose(app, Find<AutoSuggestBox>(page), "harri", "Harrismith Depot");
             Assert.Equal("Mon-Sat 05:00-22:00, Sun 06:00-18:00", app.Get(() => vm.SelectedDepot.HoursText));
@@ -223,8 +227,18 @@ namespace Syvelia.Mobile.Tests
             using var app = AppSession.Start();
             await app.LoginAsync("backoffice");
             await app.PageAsync<DashboardPage>();
+            // With the session expired the load fails: the page says so, leaves the box empty and nothing crashes.
+            app.Do(() => ViewModelLocator.Resolve<ExcecutionContext>().AuthToken = "expired");
             app.Menu("Depot Info");
-            var vm = (await app.PageAsync<DepotInfoPage>()).vm;
+            var failed = await app.PageAsync<DepotInfoPage>();
+            Assert.Equal(AppResources.SYVELIAGeneralScreenLoadError, await app.DialogAsync());
+            await app.UntilAsync(() => !failed.vm.IsBusy, "the failed load");
+            Assert.True(string.IsNullOrEmpty(app.Get(() => Find<AutoSuggestBox>(failed).Text)));
+            Assert.Empty(app.Host.Errors);
+
+            app.Menu("Depot Info");
+            await app.UntilAsync(() => app.Shown is DepotInfoPage again && again != failed, "depot info opened again");
+            var vm = ((DepotInfoPage)app.Shown).vm;
             await app.UntilAsync(() => vm.Depots.Count > 0, "depots loaded");
             Assert.Equal(new[] { "Beaufort West Depot", "Harrismith Depot", "Midrand Depot" }, app.Get(() => vm.Depots.Select(d => d.Name).ToArray()));
         }

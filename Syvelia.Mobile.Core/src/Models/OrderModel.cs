@@ -1176,6 +1176,8 @@ namespace Syvelia.Mobile.Core.Models
                 RaisePropertyChanged(() => ApproveIssuedOrderMode);
             }
         }
+
+        public Guid QRCodeId { get; set; }
     }
 
     /// <summary>

@@ -176,8 +176,8 @@ namespace Syvelia.Mobile.Core.Services
         }
 
         /// <summary>
-        /// Email is sent as both the email and the username. Any failure is swallowed, so the
-        /// caller cannot tell a failed request from a sent one.
+        /// Email is sent as both the email and the username. An error on the server side surfaces
+        /// through HandleServicesError.
         /// </summary>
         public async Task ForgotPassword(PasswordModel forgotPassword, bool useOtp)
         {
@@ -193,6 +193,7 @@ namespace Syvelia.Mobile.Core.Services
             }
             catch (Exception ex)
             {
+                throw await HandleServicesError(ex);
             }
         }
 

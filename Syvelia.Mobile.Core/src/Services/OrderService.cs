@@ -339,6 +339,7 @@ namespace Syvelia.Mobile.Core.Services
                 DateApproved = fromOrderModel.DateApproved,
                 IssuedById = fromOrderModel.IssuedById,
                 OrderType = fromOrderModel.OrderTypeId == 0 ? OrderTypeInternal.Fuel : (OrderTypeInternal)fromOrderModel.OrderTypeId,
+                QRCodeId = fromOrderModel.QRCodeId,
             };
         }
 

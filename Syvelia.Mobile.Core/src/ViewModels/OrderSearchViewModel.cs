@@ -204,11 +204,11 @@ namespace Syvelia.Mobile.Core.ViewModels
             {
                 _selectedOrderType = value;
 
-                // Choosing "All Order Types" does not search. The OrderTypes getter selects that
-                // entry when it first builds the list, so building it never starts a search. Other
-                // choices start one without awaiting it; errors are handled inside
-                // SearchOrderAsync.
-                if (_selectedOrderType != null && _selectedOrderType.Id != (int)OrderType._3)
+                // Choosing "All Order Types" searches only after firstLoad has been set by an
+                // earlier search. The OrderTypes getter selects that entry when it first builds the
+                // list, so building it never starts a search. Other choices start one without
+                // awaiting it; errors are handled inside SearchOrderAsync.
+                if (_selectedOrderType != null && (_selectedOrderType.Id != (int)OrderType._3 || firstLoad))
                 {
                    SearchOrderAsync(PageOperation.DEFAULT);
                 }
@@ -842,6 +842,8 @@ namespace Syvelia.Mobile.Core.ViewModels
                 {
                     TrackEventButtonClick("ORDER_SELECT_REPLACEORDER");
 
+                    ViewModelLocator.UnRegister<PlaceOrderViewModel>();
+                    ViewModelLocator.RegisterSingleton<PlaceOrderViewModel>();
                     await NavigationService.PushAsync<PlaceOrderViewModel>(order);
                 }
                 else if (((OrderSearchItemsModel)order).Status.ToUpper() == "ISSUEDAWAITINGAPPROVAL".ToUpper()
@@ -850,7 +852,16 @@ namespace Syvelia.Mobile.Core.ViewModels
                     var selectedOrder = (OrderSearchItemsModel)order;
                     // The full order is fetched and flagged for approval mode, then passed with
                     // the list item so the issue screen has both.
-                    OrderModel orderModel = await _orderService.GetOrder(selectedOrder.Id, selectedOrder.OrderType, selectedOrder.Category);
+                    OrderModel orderModel;
+                    try
+                    {
+                        orderModel = await _orderService.GetOrder(selectedOrder.Id, selectedOrder.OrderType, selectedOrder.Category);
+                    }
+                    catch (Exception e)
+                    {
+                        await TrackErrorShowDialog(e, e.Message);
+                        return;
+                    }
                     orderModel.ApproveIssuedOrderMode = true;
                     var navigationModel = new OrderNavigationModel
                     {

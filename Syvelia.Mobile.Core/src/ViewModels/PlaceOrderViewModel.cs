@@ -929,8 +929,8 @@ namespace Syvelia.Mobile.Core.ViewModels
 
         /// <summary>
         /// Recomputed when CustomerDepotPrice changes or a "CALC" message arrives. It does not run
-        /// when Litres alone changes. For example, a Price of 1.5 and 400 Litres with a
-        /// CurrencyLabel of "$" give "$600". double.ToString follows the current culture, so the
+        /// when Litres alone changes. The product is rounded to cents. For example, a Price of 1.5
+        /// and 400 Litres with a CurrencyLabel of "$" give "$600". double.ToString follows the current culture, so the
         /// decimal separator follows the device.
         /// </summary>
         private void CalculateTotalPrice()
@@ -941,7 +941,7 @@ namespace Syvelia.Mobile.Core.ViewModels
             }
             else
             {
-                double price = CustomerDepotPrice.Price * PlaceOrder.Litres;
+                double price = Math.Round(CustomerDepotPrice.Price * PlaceOrder.Litres, 2);
                 PlaceOrder.TotalPrice = $"{CustomerDepotPrice.CurrencyLabel}{price.ToString()}";
             }
         }

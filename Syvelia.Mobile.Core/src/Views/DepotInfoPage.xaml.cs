@@ -34,21 +34,18 @@ namespace Syvelia.Mobile.Core.Views
            {
                await vm.OnApearingAsync();
 
-               // This assumes the load leaves a depot selected; if SelectedDepot is still null,
-               // reading Name throws.
-               AutoSuggestBox.Text = vm?.SelectedDepot.Name;
+               AutoSuggestBox.Text = vm?.SelectedDepot?.Name;
 
            });
         }
 
         private void AutoSuggestBox_TextChanged(dotMorten.Xamarin.Forms.AutoSuggestBox sender, dotMorten.Xamarin.Forms.AutoSuggestBoxTextChangedEventArgs e)
         {
-            // Any edit clears the current depot, including edits made from code, so the detail
-            // labels stay empty until a suggestion is chosen or submitted again.
-            vm.SelectedDepot = null;
-
             if (e.Reason == dotMorten.Xamarin.Forms.AutoSuggestionBoxTextChangeReason.UserInput)
             {
+                // A user edit clears the current depot, so the detail labels stay empty until a
+                // suggestion is chosen or submitted again.
+                vm.SelectedDepot = null;
                 sender.ItemsSource = null;
 
                 // The match is a case-insensitive substring test on the trimmed input, with
