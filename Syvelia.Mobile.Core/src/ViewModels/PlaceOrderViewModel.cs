@@ -930,8 +930,8 @@ namespace Syvelia.Mobile.Core.ViewModels
         /// <summary>
         /// Recomputed when CustomerDepotPrice changes or a "CALC" message arrives. It does not run
         /// when Litres alone changes. The product is rounded to cents. For example, a Price of 1.5
-        /// and 400 Litres with a CurrencyLabel of "$" give "$600". double.ToString follows the current culture, so the
-        /// decimal separator follows the device.
+        /// and 400 Litres with a CurrencyLabel of "$" give "$600". double.ToString follows the
+        /// current culture, so the decimal separator follows the device.
         /// </summary>
         private void CalculateTotalPrice()
         {
