@@ -35,7 +35,7 @@ namespace Syvelia.Mobile.Tests
         }
 
         /// <summary>Runs a search (a command or a filter set on the page) and waits until its results are in.</summary>
-        static async Task SearchAsync(AppSession app, OrderSearchViewModel search, Action act)
+        internal static async Task SearchAsync(AppSession app, OrderSearchViewModel search, Action act)
         {
             app.Do(() => search.Title = null);
             app.Do(act);

@@ -138,7 +138,7 @@ namespace Syvelia.Mobile.Tests
             app.Tap(vm.PlaceOrderCommand);
             Assert.Equal("Your order was placed successfully.", await app.DialogAsync());
             var history = await HistoryAsync(app);
-            await SearchAsync(app, history, "PO-6996");
+            await OrderSearchTests.SearchAsync(app, history, () => { history.SearchText = "PO-6996"; history.SearchOrderCommand.Execute(null); });
             var old = app.Get(() => history.AllOrders.Single());
             app.Do(() => history.SelectedOrder = old);
 
@@ -154,14 +154,8 @@ namespace Syvelia.Mobile.Tests
             var replacement = app.Get(() => history.AllOrders.First(o => o.OrderNumber == "PO-6996"));
             Assert.NotEqual(old.Id, replacement.Id);
             Assert.Equal(("Approved", 700d), (replacement.Status, replacement.OrderedQuantity));
-            await SearchAsync(app, history, "PO-6996");
+            await OrderSearchTests.SearchAsync(app, history, () => { history.SearchText = "PO-6996"; history.SearchOrderCommand.Execute(null); });
             Assert.Equal("Canceled", app.Get(() => history.AllOrders.Single(o => o.Id == old.Id).Status));
-        }
-
-        static async Task SearchAsync(AppSession app, OrderSearchViewModel history, string text)
-        {
-            app.Do(() => { history.SearchText = text; history.SearchOrderCommand.Execute(null); });
-            await app.UntilAsync(() => !history.IsBusy && history.AllOrders.All(o => o.OrderNumber == text) && history.AllOrders.Count > 0, "search " + text);
         }
 
         [Theory]
