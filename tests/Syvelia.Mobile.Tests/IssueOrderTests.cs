@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using Syvelia.Mobile.Core.Services;
 using Syvelia.Mobile.Core.Validators;
 using Syvelia.Mobile.Core.ViewModels;
+using Syvelia.Mobile.Core.ViewModels.Base;
 using Syvelia.Mobile.Core.Views;
 using Xamarin.Forms;
 using Xunit;
@@ -45,6 +47,18 @@ namespace Syvelia.Mobile.Tests
 
             Assert.Equal("Successfully approved issue order.", await app.DialogAsync());
             Assert.Equal("Issued", await StatusInHistoryAsync(app, "PO-7004"));
+        }
+
+        [Fact]
+        public async Task ApprovingPreIssuedOrderApprovesThatOrder()
+        {
+            using var app = AppSession.Start();
+            var issue = await OpenAwaitingApprovalAsync(app);
+            var orders = (OrderService)ViewModelLocator.Resolve<IOrderService>();
+
+            await app.Get(() => orders.ApprovePreIssuedOrder(issue.IssueOrder));
+
+            Assert.Equal(4, app.Backend(s => s.Orders.Single(o => o.OrderNumber == "PO-7004").StatusId));
         }
 
         [Fact]

@@ -544,7 +544,7 @@ namespace Syvelia.Mobile.Core.Services
             try
             {
                 DateTime.SpecifyKind(order.IssueDate, DateTimeKind.Local);
-                ApprovePreIssuedOrdersRequest request = new ApprovePreIssuedOrdersRequest();
+                ApprovePreIssuedOrdersRequest request = new ApprovePreIssuedOrdersRequest { OrderIds = new List<int> { order.OrderId } };
 
                 await ApiClient.ApprovePreIssuedOrdersAsync(request);
             }
